@@ -1,0 +1,14 @@
+namespace Zenvitor.ScreenRecorder
+{
+	/// <summary>
+	/// Format written to the clipboard.
+	/// </summary>
+	public enum ClipboardFormat
+	{
+		PNG,
+		DIB,
+		HTML,
+		HTMLDATAURL,
+		BITMAP
+	}
+}

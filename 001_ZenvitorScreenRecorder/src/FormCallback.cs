@@ -1,0 +1,7 @@
+namespace Zenvitor.ScreenRecorder
+{
+	/// <summary>
+	/// Callback with no arguments, used by forms.
+	/// </summary>
+	public delegate void FormCallback();
+}

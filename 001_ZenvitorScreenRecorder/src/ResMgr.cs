@@ -1,0 +1,21 @@
+using Zenvitor.ScreenRecorder.Views;
+
+namespace Zenvitor.ScreenRecorder
+{
+    class ResMgr
+    {
+        private static IResourceTable table;
+        public static IResourceTable Table { get { return table; } }
+        static ResMgr()
+        {
+            if (DpiProcessor.Scaled)
+            {
+                table = new SuiteLargeResourceTable();
+            }
+            else
+            {
+                table = new SuiteNormalResourceTable();
+            }
+        }
+    }
+}

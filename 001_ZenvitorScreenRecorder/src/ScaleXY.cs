@@ -1,0 +1,11 @@
+namespace Zenvitor.ScreenRecorder
+{
+	/// <summary>
+	/// Axis that a scale applies to.
+	/// </summary>
+	public enum ScaleXY
+	{
+		X,
+		Y
+	}
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Microsoft.VisualBasic;
+
+namespace GarbeNor
+{
+	/// <summary>
+	/// Shell helpers; failures are swallowed and nothing is reported to the caller.
+	/// </summary>
+	public class FileManager
+	{
+
+		//使用系统打开链接
+		public static void OpenURL(string url)
+		{
+			try {
+				Process.Start(url);
+			} catch (Exception ex) {
+			}
+		}
+		//使用关联程序打开文件
+		public static void OpenFile(string FullName)
+		{
+			try {
+				Process.Start(FullName);
+			} catch (Exception ex) {
+			}
+		}
+		//打开文件夹
+		public static void OpenFolder(string path)
+		{
+			// A missing folder is created before opening, so this can write to disk.
+			try {
+				if (!Directory.Exists(path))
+					Directory.CreateDirectory(path);
+				Process.Start(path);
+			} catch (Exception ex) {
+			}
+		}
+		//浏览并选择本地文件
+		public static void BrowseAndSeletedFile(string file)
+		{
+			try {
+				file = file.Replace(@"\\", @"\");//延长路线路径被此方法取消。将"\\"替换掉
+
+				string cmd = "explorer /select," + "\"" + file + "\"";
+				// Highlights the file in Explorer when it exists; otherwise opens its parent
+				// folder, creating it if absent.
+				if (File.Exists(file)) {
+					try {
+						Interaction.Shell(cmd, AppWinStyle.NormalFocus);
+					} catch (Exception ex) {
+					}
+				} else {
+					OpenFolder(Directory.GetParent(file).FullName);
+				}
+			} catch (Exception ex) {
+			}
+		}
+
+	}
+}
