@@ -50,7 +50,7 @@ namespace Zenvitor.ScreenRecorder
         /// </summary>
         private enum UploadType
         {
-            Youtube,
+            YouTube,
             FTP
         }
     }

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Zenvitor.CommUtilities;
 using Zenvitor.Net.Upload;
 using Zenvitor.ScreenRecorder.Controls;
+using Zenvitor.ScreenRecorder.Forms;
 using GarbeNor.Record;
 using log4net;
 
@@ -26,7 +27,7 @@ namespace Zenvitor.ScreenRecorder
 			{
 				// A null LastRecord means nothing has been recorded yet this session, so the
 				// button offers a new recording instead of a repeat.
-				this.SetStartButtonStyle((this.LastRecord == null) ? RecorderMainForm.StartButtonStyle.New : RecorderMainForm.StartButtonStyle.Repeat);
+				this.SetStartButtonStyle((this.LastRecord == null) ? RecorderMainForm.StartButtonStyle.Record : RecorderMainForm.StartButtonStyle.Start);
 				this.tsbtnStartRecord.Enabled = true;
 				this.tsmiNiStartRec.Text = Lang.Get("RecordStart", false, false);
 				this.tsmiNiStartRec.Enabled = true;
@@ -298,7 +299,7 @@ namespace Zenvitor.ScreenRecorder
 					bool resotoreInterface = record.ResotoreInterface;
 					if (resotoreInterface)
 					{
-						this.ShowForm();
+						RecorderMainForm.ShowForm();
 					}
 					result = false;
 				}

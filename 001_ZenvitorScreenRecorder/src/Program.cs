@@ -1,0 +1,32 @@
+using System;
+using System.Windows.Forms;
+using GarbeNor;
+
+namespace Zenvitor.ScreenRecorder
+{
+	static class Program
+	{
+		/// <summary>
+		/// One instance at a time: a second start returns at once.
+		/// </summary>
+		[STAThread]
+		static void Main(string[] args)
+		{
+			log4net.Config.XmlConfigurator.Configure();
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			if (!SingleInstance.CreateMutex())
+			{
+				return;
+			}
+			LangProcessor.Initilize();
+			RegisterMgr.Initialize();
+			RecordEnv.InitRecorder();
+			RecorderMainForm form = RecorderMainForm.Instance;
+			ScheduleTaskProcessor.Initialize();
+			Application.Run(form);
+			RecordEnv.UninitRecorder();
+			SingleInstance.ReleaseMutex();
+		}
+	}
+}
