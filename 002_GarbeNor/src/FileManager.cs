@@ -59,5 +59,11 @@ namespace GarbeNor
 			}
 		}
 
+		//删除文件到回收站
+		public static void RemoveFileToRecycleBin(string file)
+		{
+			Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(file, Microsoft.VisualBasic.FileIO.UIOption.OnlyErrorDialogs, Microsoft.VisualBasic.FileIO.RecycleOption.SendToRecycleBin);
+		}
+
 	}
 }
