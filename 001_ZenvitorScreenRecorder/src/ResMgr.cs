@@ -1,5 +1,3 @@
-using Zenvitor.ScreenRecorder.Views;
-
 namespace Zenvitor.ScreenRecorder
 {
     class ResMgr

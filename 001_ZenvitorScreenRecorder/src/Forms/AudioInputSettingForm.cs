@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Zenvitor.ScreenRecorder.Controls;
-using Zenvitor.ScreenRecorder.Resource.ResourceMgr;
+using static Zenvitor.ScreenRecorder.Resource.ResourceMgr;
 using Zenvitor.ScreenRecorderLanguage;
 using Zenvitor.ScreenRecorder.Recording;
 using GarbeNor.Record;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using Zenvitor.ScreenRecorder.Resource.ResourceMgr;
+using Zenvitor.ScreenRecorder.Resource;
 using Zenvitor.ScreenRecorder.Processors;
 using Zenvitor.ScreenRecorder.BaseForms;
 using Zenvitor.ScreenRecorderLanguage;

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using Zenvitor.ScreenRecorderLanguage;
-using Zenvitor.ScreenRecorder.Resource.ResourceMgr;
+using static Zenvitor.ScreenRecorder.Resource.ResourceMgr;
 using Zenvitor.ScreenRecorder.Controls;
 
 namespace Zenvitor.ScreenRecorder.Forms

@@ -6,7 +6,7 @@ using Zenvitor;
 using Zenvitor.ScreenRecorder;
 using Zenvitor.ScreenRecorder.Recording;
 using Zenvitor.ScreenRecorderLanguage;
-using Zenvitor.ScreenRecorder.Resource.ResourceMgr;
+using static Zenvitor.ScreenRecorder.Resource.ResourceMgr;
 using Zenvitor.ScreenRecorder.Controls;
 using Zenvitor.ScreenRecorder.Tools;
 
