@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using GarbeNor;
+using Zenvitor.ScreenRecorder;
+using Xunit;
+
+namespace ZenvitorTests
+{
+	public class SettingsTests : IDisposable
+	{
+		private readonly string dir = Path.Combine(Path.GetTempPath(), "zsr-settings-" + Guid.NewGuid().ToString("N"));
+		private readonly string savedIniPath;
+
+		public SettingsTests()
+		{
+			Directory.CreateDirectory(dir);
+			savedIniPath = Ini.IniFilePath;
+			Ini.IniFilePath = Path.Combine(dir, "ScreenRecorder.ini");
+		}
+
+		public void Dispose()
+		{
+			Ini.IniFilePath = savedIniPath;
+			Directory.Delete(dir, true);
+		}
+
+		[Fact]
+		public void SettingIsWrittenToItsFileAndAnnouncedByName()
+		{
+			var names = new List<string>();
+			PropertyChangedEventHandler handler = (s, e) => names.Add(e.PropertyName + "=" + AppConfig.UploadFtpUrl);
+			AppConfig.RegisterPropertyChangedHanler(handler);
+			try
+			{
+				AppConfig.UploadFtpUrl = "ftp://127.0.0.1/";
+				AppConfig.UploadFtpUrl = "ftp://127.0.0.1/";
+				AppConfig.RecShowBoundary = false;
+			}
+			finally
+			{
+				AppConfig.UnregisterPropertyChangedHanler(handler);
+			}
+			Assert.Equal(new[] { "UploadFtpUrl=ftp://127.0.0.1/", "RecShowBoundary=ftp://127.0.0.1/" }, names);
+			Assert.Equal("ftp://127.0.0.1/", INI.GetINI("Upload", "UploadFtpUrl", "", Ini.IniFilePath));
+			Assert.False(AppConfig.RecShowBoundary);
+			Assert.True(AppConfig.RecShowCountdown);
+		}
+
+		[Fact]
+		public void IniKeepsSectionsApartAndReplacesKeysInPlace()
+		{
+			string path = Path.Combine(dir, "a.ini");
+			INI.WriteINI("One", "Key", "1", path);
+			INI.WriteINI("Two", "Key", "2", path);
+			INI.WriteINI("one", "Other", "3", path);
+			INI.WriteINI("One", "KEY", "4", path);
+			Assert.Equal(new[] { "[One]", "KEY=4", "Other=3", "[Two]", "Key=2" }, File.ReadAllLines(path));
+			Assert.Equal("d", INI.GetINI("Three", "Key", "d", path));
+			Assert.Equal("d", INI.GetINI("One", "Missing", "d", Path.Combine(dir, "none.ini")));
+		}
+	}
+}
