@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using System.ComponentModel;
 using System.Windows.Forms;
 using Zenvitor.CommUtilities;
 using log4net;
@@ -36,6 +35,26 @@ namespace Zenvitor.ScreenRecorder
                 return ret;
             }
         }
+        /// <summary>
+        /// The licence file alone, without the online public licence.
+        /// </summary>
+        public static bool IsLicenseRegistered
+        {
+            get { return license.State == enumLicenseState.lsGenuine; }
+        }
+
+        /// <summary>
+        /// Shows the trial reminder modally, as AppMainForm.CheckLicense does.
+        /// </summary>
+        public static void WarnTrial(Form owner)
+        {
+            using (TrialReminderForm frmNotRegistered = new TrialReminderForm())
+            {
+                frmNotRegistered.StartPosition = FormStartPosition.CenterParent;
+                frmNotRegistered.ShowDialog(owner);
+            }
+        }
+
         public static bool UsingPublicLicense
         {
             get
