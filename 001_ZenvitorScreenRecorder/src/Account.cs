@@ -190,7 +190,7 @@ namespace Zenvitor.ScreenRecorder
         {
             // Each call adds another handler, so calling this twice raises NewMessage twice per
             // push.
-            Zenvitor.CommUtilities.Passport.Passport.OnPassportMessageAvaliable += (sender, newMessageCount) =>
+            Passport.OnPassportMessageAvaliable += (sender, newMessageCount) =>
                 {
                     log.InfoFormat("OnPushedMessageAvaliable: {0}.", newMessageCount);
                     NewMessage(newMessageCount);
@@ -221,7 +221,7 @@ namespace Zenvitor.ScreenRecorder
         {
             if (_useAccount)
             {
-                Zenvitor.CommUtilities.Passport.Passport.Instance.DisplayPassportMessage();
+                Passport.Instance.DisplayPassportMessage();
             }
 
         }
