@@ -8,6 +8,7 @@ using Zenvitor.CommUtilities;
 using Zenvitor.Net.Data;
 using Zenvitor.Net.Upload;
 using Zenvitor.WinAPI;
+using Zenvitor.ScreenRecorder.Forms;
 
 using log4net;
 

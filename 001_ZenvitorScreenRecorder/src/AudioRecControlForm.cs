@@ -46,7 +46,7 @@ namespace Zenvitor.ScreenRecorder
             InitializeComponent();
             this.Font = Fonts.Font12;
 
-            this.tsRecCtrl.Renderer = new Zenvitor.ScreenRecorder.Controls.RecControlToolStripRender();
+            this.tsRecCtrl.Renderer = new Zenvitor.ScreenRecorder.Controls.RecCtrlEditToolStripRender();
             // The close button only hides the form (see OnCloseButtonClicked). The form goes away
             // only through DoClose on stop or error.
             this.DisableUserClose = true;

@@ -14,8 +14,8 @@ namespace Zenvitor.ScreenRecorder
             InitializeComponent();
             this.Font = Fonts.Font12;
 
-            picIcon.Image = this.ResMgr.Table.MessageBoxQuestion;
-            pnlBottom.BackColor = this.ResMgr.Table.PopupWinBottomBackColor;
+            picIcon.Image = ResMgr.Table.MessageBoxQuestion;
+            pnlBottom.BackColor = ResMgr.Table.PopupWinBottomBackColor;
 
             // Button colours depend on the free edition flag.
             btnOK.BackColorTheme = App.IsFreeVersion ? ImageButtonEx.ColorTheme.Yellow : ImageButtonEx.ColorTheme.Green;

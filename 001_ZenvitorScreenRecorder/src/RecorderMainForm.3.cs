@@ -141,7 +141,7 @@ namespace Zenvitor.ScreenRecorder
                 // The cell is fetched by column index and cast with as, so a row whose status cell
                 // is not a DataGridViewStatusCell yields null and is passed over.
                 DataGridViewStatusCell statusCell = this.dgvFileList[this.colStatus.Index, row.Index] as DataGridViewStatusCell;
-                if (statusCell != null && statusCell.Status != DataGridViewStatusCell.enumStatus.None)
+                if (statusCell != null && statusCell.Status != DataGridViewStatus.None)
                 {
                     statusCell.UpdateTooltip();
                 }

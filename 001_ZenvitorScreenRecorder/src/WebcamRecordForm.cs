@@ -178,7 +178,7 @@ namespace Zenvitor.ScreenRecorder
             Font = Fonts.Font12;
             this.lblConnectCam.Font = Fonts.Font18;
 
-            tsOperToolbar.Renderer = new RecControlToolStripRender();
+            tsOperToolbar.Renderer = new RecCtrlEditToolStripRender();
             // The window may grow to the primary screen's working area and no smaller than 600x510
             // scaled for DPI.
             this.MaximumSize = Screen.PrimaryScreen.WorkingArea.Size;

@@ -301,7 +301,7 @@ namespace Zenvitor.ScreenRecorder.Controls
 
         private void LoadVisualStyle()
         {
-            tsOper.Renderer = tsSub.Renderer = new ScreenshotToolbarRender() ;
+            tsOper.Renderer = tsSub.Renderer = new RecCtrlEditToolStripRender() ;
 
             pnlSub.BackColor = tsSub.BackColor = ResMgr.Table.EditCfgBackColor;
             pnlOper.BackColor = tsOper.BackColor = ResMgr.Table.EditOperBackColor;
