@@ -116,7 +116,7 @@ namespace Zenvitor.ScreenRecorder
 
         private void OnUploadProgressChanged(object sender, UploadProgress e)
         {
-            if (e.Status == UploadStatus.Success || e.Status == UploadStatus.Error)
+            if (e.Status == UploadStatus.Completed || e.Status == UploadStatus.Failed)
             {
                 if (uploader != null)
                 {

@@ -793,7 +793,7 @@ namespace Zenvitor.ScreenRecorder
 			bool flag = !string.IsNullOrEmpty(e.URL) && uploadingFile != null;
 			if (flag)
 			{
-				bool flag2 = e.Website == SupportedWebsite.FtpServer;
+				bool flag2 = e.Website == SupportedWebsite.FTP;
 				if (flag2)
 				{
 					uploadingFile.FtpUrl = e.URL;

@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+using Zenvitor.Net.Upload;
+
+namespace ZenvitorTests
+{
+	/// <summary>A local FTP server (Debian's python3-pyftpdlib) on 127.0.0.1, user "user"/"pass".</summary>
+	public sealed class FtpServerFixture : IDisposable
+	{
+		public readonly string Root = Path.Combine(Path.GetTempPath(), "zenvitor-ftp-" + Guid.NewGuid().ToString("N"));
+		public readonly int Port = UploadTests.FreePort();
+		private readonly Process server;
+
+		public FtpServerFixture()
+		{
+			Directory.CreateDirectory(Path.Combine(Root, "videos"));
+			string python = File.Exists("/usr/bin/python3") ? "/usr/bin/python3" : "python3";
+			server = Process.Start(new ProcessStartInfo(python, $"-m pyftpdlib -i 127.0.0.1 -p {Port} -w -u user -P pass -d \"{Root}\"")
+			{
+				UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true
+			});
+			server.BeginErrorReadLine();
+			server.BeginOutputReadLine();
+			for (int i = 0; i < 100; i++)
+			{
+				try
+				{
+					using (new TcpClient("127.0.0.1", Port)) return;
+				}
+				catch (SocketException)
+				{
+					Thread.Sleep(100);
+				}
+			}
+			throw new InvalidOperationException("FTP server did not start");
+		}
+
+		public void Dispose()
+		{
+			if (!server.HasExited) server.Kill();
+			server.Dispose();
+			Directory.Delete(Root, true);
+		}
+	}
+
+	public class UploadTests : IClassFixture<FtpServerFixture>, IDisposable
+	{
+		private readonly FtpServerFixture ftp;
+		private readonly string work = Path.Combine(Path.GetTempPath(), "zenvitor-upload-" + Guid.NewGuid().ToString("N"));
+		private readonly string[] saved = { Credential.FTP.Server, Credential.FTP.Port, Credential.FTP.UserName, Credential.FTP.Password,
+			Credential.FTP.RemoteDir, Credential.YouTube.Server, Credential.YouTube.UserName, Credential.YouTube.Password };
+
+		public UploadTests(FtpServerFixture ftp)
+		{
+			this.ftp = ftp;
+			Directory.CreateDirectory(work);
+			Credential.FTP.Server = "127.0.0.1";
+			Credential.FTP.Port = ftp.Port.ToString();
+			Credential.FTP.UserName = "user";
+			Credential.FTP.Password = "pass";
+			Credential.FTP.RemoteDir = "videos";
+		}
+
+		public void Dispose()
+		{
+			Credential.FTP.Server = saved[0]; Credential.FTP.Port = saved[1]; Credential.FTP.UserName = saved[2];
+			Credential.FTP.Password = saved[3]; Credential.FTP.RemoteDir = saved[4]; Credential.YouTube.Server = saved[5];
+			Credential.YouTube.UserName = saved[6]; Credential.YouTube.Password = saved[7];
+			Directory.Delete(work, true);
+		}
+
+		internal static int FreePort()
+		{
+			var l = new TcpListener(IPAddress.Loopback, 0);
+			l.Start();
+			int port = ((IPEndPoint)l.LocalEndpoint).Port;
+			l.Stop();
+			return port;
+		}
+
+		private string MakeFile(string name, int size)
+		{
+			var data = new byte[size];
+			new Random(size).NextBytes(data);
+			string path = Path.Combine(work, name);
+			File.WriteAllBytes(path, data);
+			return path;
+		}
+
+		/// <summary>Runs one upload and returns every progress report up to the last one.</summary>
+		private static List<UploadProgress> Upload(SupportedWebsite site, string path, VideoMeta meta, Action<Uploader, UploadProgress> onProgress = null)
+		{
+			var reports = new List<UploadProgress>();
+			var done = new ManualResetEventSlim();
+			var uploader = new Uploader();
+			uploader.UploadProgressChanged += (s, e) =>
+			{
+				Assert.Same(uploader, s);
+				lock (reports) reports.Add(e);
+				onProgress?.Invoke(uploader, e);
+				if (e.Status == UploadStatus.Completed || e.Status == UploadStatus.Failed) done.Set();
+			};
+			uploader.Start(site, path, meta);
+			Assert.True(done.Wait(30000), "upload did not finish");
+			return reports;
+		}
+
+		[Fact]
+		public void FtpUploadLandsByteForByteWithProgress()
+		{
+			string path = MakeFile("clip one.mp4", 700 * 1024);
+			var reports = Upload(SupportedWebsite.FTP, path, null);
+			UploadProgress last = reports.Last();
+			Assert.Equal(UploadStatus.Completed, last.Status);
+			Assert.Equal($"ftp://127.0.0.1:{ftp.Port}/videos/clip%20one.mp4", last.URL);
+			Assert.Equal(SupportedWebsite.FTP, last.Website);
+			Assert.Equal(path, last.FileName);
+			Assert.Equal(File.ReadAllBytes(path), File.ReadAllBytes(Path.Combine(ftp.Root, "videos", "clip one.mp4")));
+			Assert.Equal(UploadStatus.Starting, reports[0].Status);
+			var percents = reports.Where(r => r.Status == UploadStatus.Uploading).Select(r => r.Percent).ToList();
+			Assert.True(percents.Count > 5);
+			Assert.Equal(percents.OrderBy(p => p), percents);
+			Assert.Equal(100, percents.Last());
+		}
+
+		[Fact]
+		public void FtpWrongPasswordIsAnAuthenticationError()
+		{
+			Credential.FTP.Password = "wrong";
+			UploadProgress last = Upload(SupportedWebsite.FTP, MakeFile("a.mp4", 1000), null).Last();
+			Assert.Equal(UploadStatus.Failed, last.Status);
+			Assert.Equal(ErrCode.ParamError, last.ErrorCode);
+			Assert.False(File.Exists(Path.Combine(ftp.Root, "videos", "a.mp4")));
+		}
+
+		[Fact]
+		public void StopCancelsAnUpload()
+		{
+			string path = MakeFile("long.mp4", 8 * 1024 * 1024);
+			var reports = Upload(SupportedWebsite.FTP, path, null, (u, e) =>
+			{
+				if (e.Status == UploadStatus.Uploading) u.Stop();
+			});
+			UploadProgress last = reports.Last();
+			Assert.Equal(UploadStatus.Failed, last.Status);
+			Assert.Equal(ErrCode.Stopped, last.ErrorCode);
+			Assert.True(reports.Count(r => r.Status == UploadStatus.Uploading) < 3);
+		}
+
+		[Fact]
+		public void YouTubeUploadToTheStandInReturnsTheWatchAddress()
+		{
+			Credential.YouTube.Server = $"http://127.0.0.1:{FreePort()}/";
+			Credential.YouTube.UserName = "me@example.com";
+			Credential.YouTube.Password = "secret";
+			string store = Path.Combine(work, "youtube");
+			string path = MakeFile("talk.mp4", 200 * 1024);
+			var meta = new VideoMeta { Title = "My talk", Description = "a & b", Tag = "x,y", Category = "Education", IsPublic = false };
+			using (new YouTubeStandIn(Credential.YouTube.Server, store))
+			{
+				UploadProgress last = Upload(SupportedWebsite.YouTube, path, meta).Last();
+				Assert.Equal(UploadStatus.Completed, last.Status);
+				Assert.StartsWith("https://www.youtube.com/watch?v=", last.URL);
+				string id = last.URL.Substring(last.URL.IndexOf("v=") + 2);
+				Assert.Equal(File.ReadAllBytes(path), File.ReadAllBytes(Path.Combine(store, id + ".mp4")));
+				var info = File.ReadAllLines(Path.Combine(store, id + ".txt"));
+				Assert.Contains("title=My talk", info);
+				Assert.Contains("description=a & b", info);
+				Assert.Contains("category=Education", info);
+				Assert.Contains("privacy=private", info);
+
+				Credential.YouTube.Password = "";
+				last = Upload(SupportedWebsite.YouTube, path, meta).Last();
+				Assert.Equal(ErrCode.ParamError, last.ErrorCode);
+			}
+		}
+	}
+}
