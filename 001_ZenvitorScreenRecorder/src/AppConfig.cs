@@ -141,7 +141,7 @@ namespace Zenvitor.ScreenRecorder
         public static bool UploadYouTubeOpenWeb { get { return Get("Upload", true); } set { Set("Upload", value); } }
         public static bool UploadShowVideoInfo { get { return Get("Upload", true); } set { Set("Upload", value); } }
         public static bool UploadShowYoutubeAudioWarning { get { return Get("Upload", true); } set { Set("Upload", value); } }
-        public static bool UploadYoutubeAudio { get { return Get("Upload", false); } }
+        public static bool UploadYoutubeAudio { get { return Get("Upload", false); } set { Set("Upload", value); } }
 
         private static string Get(string section, string defaultValue, [CallerMemberName] string name = null) { return Ini.Get(section, name, defaultValue); }
         private static bool Get(string section, bool defaultValue, [CallerMemberName] string name = null) { return Ini.Get(section, name, defaultValue); }
