@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using GarbeNor;
+using Zenvitor.CommUtilities;
 using Zenvitor.ScreenRecorder;
 using Xunit;
 
@@ -59,6 +60,36 @@ namespace ZenvitorTests
 			Assert.Equal(new[] { "[One]", "KEY=4", "Other=3", "[Two]", "Key=2" }, File.ReadAllLines(path));
 			Assert.Equal("d", INI.GetINI("Three", "Key", "d", path));
 			Assert.Equal("d", INI.GetINI("One", "Missing", "d", Path.Combine(dir, "none.ini")));
+		}
+
+		[Fact]
+		public void ChangingLanguageSwitchesTheTablesAndRaisesBothEvents()
+		{
+			LangProcessor.Initilize();
+			Assert.Equal("English", LangProcessor.CurLangInfo.LanguageName);
+			LangInfo german = Array.Find(Lang.LangInfos, i => i.LanguageName == "Deutsch");
+			LangInfo english = LangProcessor.CurLangInfo;
+			var raised = new List<string>();
+			LangProcessor.LangChangedEventHandler first = () => raised.Add("LangProcessor");
+			Zenvitor.ScreenRecorderLanguage.Lang.LanguageChangedEventHandler second = () => raised.Add("Forms " + Zenvitor.ScreenRecorderLanguage.Lang.btnCancel);
+			LangProcessor.LanguageChanged += first;
+			Zenvitor.ScreenRecorderLanguage.Lang.LanguageChanged += second;
+			try
+			{
+				LangProcessor.ChangeLanguage(german);
+				Assert.Equal(new[] { "LangProcessor", "Forms Abbrechen" }, raised);
+				Assert.Equal("Deutsch", AppConfig.AppLanguage);
+				Assert.Equal("Täglich um [#time#]", Lang.Get("SchedulerTaskDailyTime"));
+				Assert.Equal("de", Lang.GetLangCode(AppConfig.AppLanguage));
+				Assert.Equal("NoSuchKey", Lang.Get("NoSuchKey", false, false));
+			}
+			finally
+			{
+				LangProcessor.LanguageChanged -= first;
+				Zenvitor.ScreenRecorderLanguage.Lang.LanguageChanged -= second;
+				LangProcessor.ChangeLanguage(english);
+			}
+			Assert.Equal("Cancel", Lang.Get("ButtonCancel"));
 		}
 	}
 }
