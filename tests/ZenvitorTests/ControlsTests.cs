@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Zenvitor.ScreenRecorder.Controls;
+using Xunit;
+
+namespace ZenvitorTests
+{
+	public class ControlsTests
+	{
+		class KeyGrid : DataGridViewEx
+		{
+			public void Press(Keys keys)
+			{
+				OnKeyDown(new KeyEventArgs(keys));
+			}
+		}
+
+		static KeyGrid NewGrid(Form form, int rows)
+		{
+			var grid = new KeyGrid { Dock = DockStyle.Fill, AllowUserToAddRows = false, ColumnHeadersHeight = 20 };
+			grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+			grid.Columns.Add("name", "Name");
+			grid.RowTemplate.Height = 30;
+			for (int i = 0; i < rows; i++)
+			{
+				grid.Rows.Add("file" + i);
+			}
+			form.Controls.Add(grid);
+			return grid;
+		}
+
+		[Fact]
+		public void GetRowIndexAtFindsRowsAndMinusOneBelowTheLast()
+		{
+			using (var form = new Form { ClientSize = new System.Drawing.Size(300, 300) })
+			{
+				var grid = NewGrid(form, 3);
+				form.Show();
+				Application.DoEvents();
+				int top = grid.GetRowDisplayRectangle(0, false).Top;
+				Assert.Equal(0, grid.GetRowIndexAt(top + 1));
+				Assert.Equal(2, grid.GetRowIndexAt(top + 2 * 30 + 29));
+				Assert.Equal(-1, grid.GetRowIndexAt(top + 3 * 30 + 1));
+				Assert.Equal(-1, grid.GetRowIndexAt(top - 1));
+			}
+		}
+
+		[Fact]
+		public void HotKeyEventGetsDeleteF2AndCtrlAOnly()
+		{
+			using (var form = new Form())
+			{
+				var grid = NewGrid(form, 2);
+				grid.AllowUserToDeleteRows = true;
+				var got = new List<Keys>();
+				grid.HotKeyEvent += (s, e) => got.Add(e.KeyData);
+				form.Show();
+				grid.CurrentCell = grid[0, 0];
+				grid.Press(Keys.Delete);
+				grid.Press(Keys.F2);
+				grid.Press(Keys.Control | Keys.A);
+				grid.Press(Keys.Down);
+				Assert.Equal(new List<Keys> { Keys.Delete, Keys.F2, Keys.Control | Keys.A }, got);
+				// The grid's own Delete (row removal) and F2 (edit) did not run.
+				Assert.Equal(2, grid.Rows.Count);
+				Assert.False(grid.IsCurrentCellInEditMode);
+			}
+		}
+	}
+}
