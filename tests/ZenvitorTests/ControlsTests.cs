@@ -66,5 +66,34 @@ namespace ZenvitorTests
 				Assert.False(grid.IsCurrentCellInEditMode);
 			}
 		}
+
+		[Fact]
+		public void StatusCellShowsPercentWhileUploadingAndTellsTheOutcome()
+		{
+			using (var grid = new DataGridView { AllowUserToAddRows = false })
+			{
+				grid.Columns.Add(new DataGridViewStatusColumn());
+				grid.Rows.Add();
+				var cell = (DataGridViewStatusCell)grid.Rows[0].Cells[0];
+
+				cell.Percent = 142;
+				cell.Status = DataGridViewStatus.Processing;
+				Assert.Equal("100%", cell.FormattedValue);
+				cell.Percent = 41.6;
+				cell.UpdateTooltip();
+				Assert.Equal("42%", cell.ToolTipText);
+
+				cell.Status = DataGridViewStatus.Failed;
+				Assert.Equal("", cell.FormattedValue);
+				Assert.Equal("Upload failed", cell.ToolTipText);
+
+				cell.FtpUrl = "ftp://127.0.0.1/a.mp4";
+				cell.Status = DataGridViewStatus.Completed;
+				Assert.Equal("ftp://127.0.0.1/a.mp4", cell.ToolTipText);
+
+				cell.Status = DataGridViewStatus.None;
+				Assert.Equal("", cell.ToolTipText);
+			}
+		}
 	}
 }
