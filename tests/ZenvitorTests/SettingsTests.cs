@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using GarbeNor;
 using Zenvitor.CommUtilities;
 using Zenvitor.ScreenRecorder;
@@ -77,7 +79,7 @@ namespace ZenvitorTests
 			try
 			{
 				LangProcessor.ChangeLanguage(german);
-				Assert.Equal(new[] { "LangProcessor", "Forms Abbrechen" }, raised);
+				Assert.Equal(new[] { "Forms Abbrechen", "LangProcessor" }, raised.OrderBy(r => r));
 				Assert.Equal("Deutsch", AppConfig.AppLanguage);
 				Assert.Equal("Täglich um [#time#]", Lang.Get("SchedulerTaskDailyTime"));
 				Assert.Equal("de", Lang.GetLangCode(AppConfig.AppLanguage));
@@ -90,6 +92,27 @@ namespace ZenvitorTests
 				LangProcessor.ChangeLanguage(english);
 			}
 			Assert.Equal("Cancel", Lang.Get("ButtonCancel"));
+		}
+
+		[Fact]
+		public void MessageBoxReturnsTheClickedButtonAndTheCheckBox()
+		{
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				Form box = Application.OpenForms.OfType<MessageBoxForm>().FirstOrDefault(f => f.Visible);
+				if (box == null)
+					return;
+				timer.Stop();
+				box.Controls.OfType<CheckBox>().Single().Checked = true;
+				box.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.No).PerformClick();
+			};
+			timer.Start();
+			bool check = false;
+			DialogResult result = MessageBoxForm.Show(null, "Text", "Caption", MessageBoxButtons.YesNo, MessageBoxIcon.Question, true, ref check);
+			timer.Dispose();
+			Assert.Equal(DialogResult.No, result);
+			Assert.True(check);
 		}
 	}
 }

@@ -415,7 +415,7 @@ namespace Zenvitor.ScreenRecorder.Controls
             // Starts from the saved "also delete from disk" choice. The choice is written back
             // only if the user confirms.
             bool check = AppConfig.RecDeleteFromDisk;
-            var ret = MessageBoxFormNew.Show(FindForm(), LangEx.Get("RecordDeleteTip"),
+            var ret = MessageBoxForm.Show(FindForm(), LangEx.Get("RecordDeleteTip"),
                 LangEx.Get("RecordDelete"), LangEx.Get("DeleteFromDisk"),
                 MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, true,
                 ref check);
