@@ -83,8 +83,8 @@ namespace Zenvitor.ScreenRecorder
         public static bool AppHotkeyErrorTip { get { return Get("App", true); } set { Set("App", value); } }
 
         public static bool CaptureConfirmBeforeUpload { get { return Get("Capture", true); } set { Set("Capture", value); } }
-        public static bool CaptureHideInterface { get { return Get("Capture", true); } }
-        public static bool CaptureIncludeCursor { get { return Get("Capture", false); } }
+        public static bool CaptureHideInterface { get { return Get("Capture", true); } set { Set("Capture", value); } }
+        public static bool CaptureIncludeCursor { get { return Get("Capture", false); } set { Set("Capture", value); } }
 
         public static bool HotkeyEnabled { get { return Get("Hotkey", true); } set { Set("Hotkey", value); } }
         public static string HotkeyScreenshot { get { return Get("Hotkey", "Ctrl+Q"); } set { Set("Hotkey", value); } }
