@@ -43,18 +43,6 @@ namespace Zenvitor.ScreenRecorder
             get { return license.State == enumLicenseState.lsGenuine; }
         }
 
-        /// <summary>
-        /// Shows the trial reminder modally, as AppMainForm.CheckLicense does.
-        /// </summary>
-        public static void WarnTrial(Form owner)
-        {
-            using (TrialReminderForm frmNotRegistered = new TrialReminderForm())
-            {
-                frmNotRegistered.StartPosition = FormStartPosition.CenterParent;
-                frmNotRegistered.ShowDialog(owner);
-            }
-        }
-
         public static bool UsingPublicLicense
         {
             get
