@@ -15,7 +15,7 @@ namespace Zenvitor.ScreenRecorder
         /// <summary>
         /// A null targetScreen captures all screens. Returns null when the capture fails.
         /// </summary>
-        public static CaptureSurface CaptureFullScreen(Screen targetScreen, bool captureCursor)
+        public static CaptureSurface CaptureFullScreen(Screen targetScreen = null, bool captureCursor = false)
         {
             Bitmap image = targetScreen == null ? ScreenCaptor.CaptureAllFullScreen() : ScreenCaptor.CaptureRectangle(targetScreen.Bounds);
             if (image == null)

@@ -1,0 +1,164 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Zenvitor.ScreenRecorder;
+using Zenvitor.ScreenRecorder.Drawing;
+using Xunit;
+
+namespace ZenvitorTests
+{
+	public class CaptureTests
+	{
+		private static readonly int Red = Color.Red.ToArgb(), Blue = Color.Blue.ToArgb(), Green = Color.Lime.ToArgb();
+
+		private static void Mouse(Control control, string what, int x, int y)
+		{
+			typeof(Control).GetMethod("OnMouse" + what, BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+		}
+
+		private static void Drag(Control control, int x1, int y1, int x2, int y2)
+		{
+			Mouse(control, "Down", x1, y1);
+			Mouse(control, "Move", x2, y2);
+			Mouse(control, "Up", x2, y2);
+		}
+
+		/// <summary>
+		/// 200 x 100: blue on the left half, green on the right.
+		/// </summary>
+		private static CaptureSurface NewSurface()
+		{
+			Bitmap bmp = new Bitmap(200, 100);
+			using (Graphics g = Graphics.FromImage(bmp))
+			{
+				g.Clear(Color.Blue);
+				g.FillRectangle(Brushes.Lime, 100, 0, 100, 100);
+			}
+			return new CaptureSurface(bmp);
+		}
+
+		/// <summary>
+		/// Runs action on the first open form of type T once a modal loop shows it.
+		/// </summary>
+		private static Timer WhenShown<T>(Action<T> action) where T : Form
+		{
+			Timer timer = new Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				if (form != null)
+				{
+					timer.Stop();
+					action(form);
+				}
+			};
+			timer.Start();
+			return timer;
+		}
+
+		[Fact]
+		public void SurfaceCropsAndExportsTheCanvasWithADrawnElement()
+		{
+			using (CaptureSurface surf = NewSurface())
+			{
+				surf.SetImage(new Rectangle(90, 10, 20, 80));
+				Bitmap cropped = (Bitmap)surf.Image;
+				Assert.Equal(new Size(20, 80), cropped.Size);
+				Assert.Equal(Blue, cropped.GetPixel(9, 0).ToArgb());
+				Assert.Equal(Green, cropped.GetPixel(10, 79).ToArgb());
+
+				Drag(surf, 2, 2, 18, 60);
+				Assert.Equal(new Rectangle(2, 2, 16, 58), surf.CanvasRectangle);
+				surf.DrawingMode = DrawingModes.Rectangle;
+				Drag(surf, 4, 10, 14, 40);
+				using (Bitmap img = (Bitmap)surf.GetImageForExport())
+				{
+					Assert.Equal(new Size(16, 58), img.Size);
+					Assert.Equal(Red, img.GetPixel(2, 20).ToArgb());
+					Assert.Equal(Blue, img.GetPixel(5, 20).ToArgb());
+					Assert.Equal(Green, img.GetPixel(9, 20).ToArgb());
+				}
+			}
+		}
+
+		[Fact]
+		public void UndoTakesTheLastDrawingOff()
+		{
+			using (CaptureSurface surf = NewSurface())
+			{
+				surf.SetCanvasRect(new Rectangle(0, 0, 200, 100));
+				surf.DrawingMode = DrawingModes.Line;
+				Drag(surf, 10, 50, 190, 50);
+				surf.DrawingMode = DrawingModes.Ellipse;
+				Drag(surf, 20, 20, 60, 80);
+				surf.Undo();
+				using (Bitmap img = (Bitmap)surf.GetImageForExport())
+				{
+					Assert.Equal(Red, img.GetPixel(150, 50).ToArgb());
+					Assert.Equal(Blue, img.GetPixel(40, 20).ToArgb());
+				}
+				surf.Undo();
+				using (Bitmap img = (Bitmap)surf.GetImageForExport())
+				{
+					Assert.Equal(Green, img.GetPixel(150, 50).ToArgb());
+				}
+			}
+		}
+
+		[Theory]
+		[InlineData("shot.png", "b96b3caf-0728-11d3-9d7b-0000f81ef32e")]
+		[InlineData("shot.jpg", "b96b3cae-0728-11d3-9d7b-0000f81ef32e")]
+		public void FileDestinationWritesTheFormatTheExtensionNames(string name, string formatGuid)
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "zsr-capture-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			string path = Path.Combine(dir, name);
+			try
+			{
+				using (CaptureSurface surf = NewSurface())
+				using (FileDialogDestionation dest = new FileDialogDestionation())
+				using (WhenShown<Form>(dialog =>
+				{
+					ComboBox fileName = AllControls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+					fileName.Text = path;
+					AllControls(dialog).OfType<Button>().First(b => b.Text.Contains("Save")).PerformClick();
+				}))
+				{
+					surf.SetCanvasRect(new Rectangle(90, 0, 20, 10));
+					Assert.True(dest.Export(surf));
+				}
+				using (Image saved = Image.FromFile(path))
+				{
+					Assert.Equal(new Guid(formatGuid), saved.RawFormat.Guid);
+					Assert.Equal(new Size(20, 10), saved.Size);
+				}
+			}
+			finally
+			{
+				Directory.Delete(dir, true);
+			}
+		}
+
+		private static Control[] AllControls(Control parent)
+		{
+			return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c))).ToArray();
+		}
+
+		[Fact]
+		public void RegionPickerReturnsTheDraggedRectangle()
+		{
+			Rectangle region;
+			using (WhenShown<CaptureFormSelRegion>(form => Drag(AllControls(form).OfType<CaptureSurface>().First(), 10, 20, 111, 71)))
+			{
+				region = CaptureRegionProcessor.SelectScreenRegion(null, true);
+			}
+			Rectangle origin = ScreenProcessor.GetAllScreenBounds();
+			Assert.Equal(new Rectangle(origin.X + 10, origin.Y + 20, 100, 50), region);
+		}
+	}
+}
