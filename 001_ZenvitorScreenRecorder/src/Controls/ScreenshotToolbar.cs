@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Zenvitor.ScreenRecorder.Drawing;
-using Zenvitor.ScreenRecorder.Drawing.ShareDestionation;
+using static Zenvitor.ScreenRecorder.Drawing.ShareDestionation;
 
 namespace Zenvitor.ScreenRecorder.Controls
 {

@@ -5,6 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using Zenvitor.ScreenCaptureImage;
+using Zenvitor.ScreenRecorder.Recording.Edit;
 
 namespace Zenvitor.ScreenRecorder.Drawing
 {
@@ -252,8 +253,8 @@ namespace Zenvitor.ScreenRecorder.Drawing
 			textBox = new TextBox();
 			textBox.Location = location;
 			textBox.Width = Math.Max(20, canvas.Right - location.X);
-			textBox.Font = new Font(FontFamily.GenericSansSerif, Element.FontSize, GraphicsUnit.Pixel);
-			textBox.ForeColor = Element.LineColor;
+			textBox.Font = new Font(FontFamily.GenericSansSerif, EditConfig.FontSize, GraphicsUnit.Pixel);
+			textBox.ForeColor = EditConfig.LineColor;
 			textBox.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) CommitText(); };
 			textBox.LostFocus += (s, e) => CommitText();
 			Controls.Add(textBox);
@@ -302,15 +303,11 @@ namespace Zenvitor.ScreenRecorder.Drawing
 		}
 
 		/// <summary>
-		/// One drawn element: the points of its drag, in image coordinates.
+		/// One drawn element: the points of its drag, in image coordinates, and the EditConfig
+		/// colour and sizes at the time it was started.
 		/// </summary>
 		private class Element : IDisposable
 		{
-			public static Color LineColor = Color.Red;
-			public static Color HighlightColor = Color.Yellow;
-			public static int LineWidth = 2;
-			public static int FontSize = 16;
-
 			private readonly DrawingModes mode;
 			private readonly List<Point> points = new List<Point>();
 			private readonly Color color;
@@ -323,9 +320,9 @@ namespace Zenvitor.ScreenRecorder.Drawing
 			{
 				this.mode = mode;
 				points.Add(start);
-				color = mode == DrawingModes.Highlighter ? Color.FromArgb(128, HighlightColor) : LineColor;
-				width = mode == DrawingModes.Highlighter ? LineWidth * 6 : LineWidth;
-				fontSize = FontSize;
+				color = mode == DrawingModes.Highlighter ? Color.FromArgb(128, EditConfig.HighlightColor) : EditConfig.LineColor;
+				width = mode == DrawingModes.Highlighter ? EditConfig.LineWidth * 6 : EditConfig.LineWidth;
+				fontSize = EditConfig.FontSize;
 			}
 
 			public static Rectangle RectangleOf(Point a, Point b)
