@@ -8,7 +8,6 @@ namespace Zenvitor.CommUtilities.Forms { }
 namespace Zenvitor.Common.Utility { }
 namespace Zenvitor.Common.UI { }
 namespace Zenvitor.WinApi.Share { }
-namespace Zenvitor.Win32.Helper { }
 namespace ZenvitorWinApi { }
 namespace Zenvitor.Net.Data { }
 namespace Zenvitor.ScreenCaptureImage.Formats { }
