@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace Zenvitor.ScreenRecorder
 {
-    abstract class NotifyPropertyChangedObject
+    public abstract class NotifyPropertyChangedObject
     {
         public event PropertyChangedEventHandler PropertyChanged = delegate { };
 

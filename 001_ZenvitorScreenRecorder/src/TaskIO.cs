@@ -34,7 +34,7 @@ namespace Zenvitor.ScreenRecorder
                 // The start time is written with the current culture's default format and read
                 // back with DateTime.TryParse under the current culture, so the file reads back
                 // under the culture it was written in.
-                str1 = string.Format("\t<task name=\"{0}\" start=\"{1}\" duration=\"{2}\" action=\"{3}\" region=\"{4}\" shutdown=\"{5}\"  daily=\"{6}\" screen=\"{7}\">\r\n",
+                str1 = string.Format("\t<task name=\"{0}\" start=\"{1}\" duration=\"{2}\" action=\"{3}\" region=\"{4}\" shutdown=\"{5}\"  daily=\"{6}\" screen=\"{7}\" webcam=\"{8}\">\r\n",
                     HttpUtility.HtmlEncode(task.Name),
                     task.StartTime.ToString(),
                     task.Duration,
@@ -42,7 +42,8 @@ namespace Zenvitor.ScreenRecorder
                     string.Format("{0},{1},{2},{3}", task.Region.X, task.Region.Y, task.Region.Width, task.Region.Height),
                     task.Shutdown,
                     task.Daily,
-                    HttpUtility.HtmlEncode(task.ChosenScreen));
+                    HttpUtility.HtmlEncode(task.ChosenScreen),
+                    HttpUtility.HtmlEncode(task.ChosenWebcam));
                 root.Append(str1);
 
                 // The repeat element is written only when repeat is on. On load, a missing element
@@ -155,6 +156,10 @@ namespace Zenvitor.ScreenRecorder
                 if (node.Attributes["screen"] != null)
                 {
                     task.ChosenScreen = HttpUtility.HtmlDecode(node.Attributes["screen"].Value.Trim());
+                }
+                if (node.Attributes["webcam"] != null)
+                {
+                    task.ChosenWebcam = HttpUtility.HtmlDecode(node.Attributes["webcam"].Value.Trim());
                 }
 
                 // A region is always written, but it is only read back for CustomArea tasks. Other
