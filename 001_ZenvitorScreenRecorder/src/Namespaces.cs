@@ -11,6 +11,7 @@ namespace Zenvitor.WinApi.Share { }
 namespace ZenvitorWinApi { }
 namespace Zenvitor.Net.Data { }
 namespace Zenvitor.ScreenCaptureImage.Formats { }
+namespace ScreenCaptureImage.Image.Process { }
 namespace Zenvitor.ScreenCaptureUploader.Upload { }
 namespace ScreenCaptureUploader { }
 namespace Zenvitor.ScreenRecorder.Core { }
