@@ -265,7 +265,7 @@ namespace Zenvitor.ScreenRecorder
                 // Top-level items keep their designer padding, scaled; drop-down menu items
                 // instead get a fixed 5-pixel vertical padding before scaling.
                 if (item != null)
-                    item.Padding = DpiProcessor.GetScaledPadding(item.Padding);
+                    item.Padding = DpiProcessor.GetScaledPadding(item.Padding.Left, item.Padding.Top, item.Padding.Right, item.Padding.Bottom);
 
                 ToolStripDropDownItem tsmi = item as ToolStripDropDownItem;
                 if (tsmi != null && tsmi.HasDropDownItems)

@@ -722,7 +722,7 @@ namespace Zenvitor.ScreenRecorder
 							bool flag6 = AppConfig.UploadYouTubeOpenWeb && e.Website == SupportedWebsite.YouTube && !string.IsNullOrEmpty(e.URL);
 							if (flag6)
 							{
-								FileManager.OpenWebUrl(e.URL);
+								GarbeNor.FileManager.OpenURL(e.URL);
 							}
 							break;
 						case UploadStatus.Failed:
