@@ -70,6 +70,7 @@ namespace ZenvitorTests
 		[Fact]
 		public void StatusCellShowsPercentWhileUploadingAndTellsTheOutcome()
 		{
+			Zenvitor.ScreenRecorder.LangProcessor.Initilize();
 			using (var grid = new DataGridView { AllowUserToAddRows = false })
 			{
 				grid.Columns.Add(new DataGridViewStatusColumn());
