@@ -14,6 +14,8 @@ namespace Zenvitor.Net.Data { }
 namespace Zenvitor.ScreenCaptureImage.Formats { }
 namespace Zenvitor.ScreenCaptureUploader.Upload { }
 namespace ScreenCaptureUploader { }
+namespace ScreenCaptureImage.Image.Process { }
+namespace GarbeNor.Processor { }
 namespace Zenvitor.ScreenRecorder.Core { }
 namespace Zenvitor.ScreenRecorder.Tools { }
 namespace Zenvitor.ScreenRecorder.Views { }

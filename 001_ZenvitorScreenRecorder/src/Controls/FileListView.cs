@@ -2,7 +2,7 @@ using Zenvitor.CommUtilities.Forms;
 using Zenvitor.CommUtilities.Log;
 using Zenvitor.ScreenCaptureImage;
 using Zenvitor.ScreenRecorder.Channel;
-using Zenvitor.ScreenRecorder.RecCloud;
+using static Zenvitor.ScreenRecorder.RecCloud;
 using Zenvitor.ScreenRecorder.Recording;
 using Zenvitor.ScreenRecorder.RegistrationInfo;
 using GarbeNor.Processor;
