@@ -75,6 +75,11 @@ namespace Zenvitor.ScreenRecorder
         /// </summary>
         public static bool AppExiting { get; set; }
 
+        /// <summary>
+        /// The webcam picked in the settings panel; compared by reference, so not stored.
+        /// </summary>
+        public static GarbeNor.Record.WebCamDevice SelectedWebcam { get; set; }
+
         public static string AppLanguage { get { return Get("App", ""); } set { Set("App", value); } }
         public static string AppType { get { return Get("App", ""); } }
         public static bool AppAutoRunWhenWindowsStart { get { return Get("App", false); } set { Set("App", value); } }
