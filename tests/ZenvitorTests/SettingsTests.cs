@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using GarbeNor;
+using Zenvitor.CommUtilities;
 using Zenvitor.ScreenRecorder;
 using Xunit;
 
@@ -59,6 +62,57 @@ namespace ZenvitorTests
 			Assert.Equal(new[] { "[One]", "KEY=4", "Other=3", "[Two]", "Key=2" }, File.ReadAllLines(path));
 			Assert.Equal("d", INI.GetINI("Three", "Key", "d", path));
 			Assert.Equal("d", INI.GetINI("One", "Missing", "d", Path.Combine(dir, "none.ini")));
+		}
+
+		[Fact]
+		public void ChangingLanguageSwitchesTheTablesAndRaisesBothEvents()
+		{
+			LangProcessor.Initilize();
+			Assert.Equal("English", LangProcessor.CurLangInfo.LanguageName);
+			LangInfo german = Array.Find(Lang.LangInfos, i => i.LanguageName == "Deutsch");
+			LangInfo english = LangProcessor.CurLangInfo;
+			var raised = new List<string>();
+			LangProcessor.LangChangedEventHandler first = () => raised.Add("LangProcessor");
+			Zenvitor.ScreenRecorderLanguage.Lang.LanguageChangedEventHandler second = () => raised.Add("Forms " + Zenvitor.ScreenRecorderLanguage.Lang.btnCancel);
+			LangProcessor.LanguageChanged += first;
+			Zenvitor.ScreenRecorderLanguage.Lang.LanguageChanged += second;
+			try
+			{
+				LangProcessor.ChangeLanguage(german);
+				Assert.Equal(new[] { "Forms Abbrechen", "LangProcessor" }, raised.OrderBy(r => r));
+				Assert.Equal("Deutsch", AppConfig.AppLanguage);
+				Assert.Equal("Täglich um [#time#]", Lang.Get("SchedulerTaskDailyTime"));
+				Assert.Equal("de", Lang.GetLangCode(AppConfig.AppLanguage));
+				Assert.Equal("NoSuchKey", Lang.Get("NoSuchKey", false, false));
+			}
+			finally
+			{
+				LangProcessor.LanguageChanged -= first;
+				Zenvitor.ScreenRecorderLanguage.Lang.LanguageChanged -= second;
+				LangProcessor.ChangeLanguage(english);
+			}
+			Assert.Equal("Cancel", Lang.Get("ButtonCancel"));
+		}
+
+		[Fact]
+		public void MessageBoxReturnsTheClickedButtonAndTheCheckBox()
+		{
+			var timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				Form box = Application.OpenForms.OfType<MessageBoxForm>().FirstOrDefault(f => f.Visible);
+				if (box == null)
+					return;
+				timer.Stop();
+				box.Controls.OfType<CheckBox>().Single().Checked = true;
+				box.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.No).PerformClick();
+			};
+			timer.Start();
+			bool check = false;
+			DialogResult result = MessageBoxForm.Show(null, "Text", "Caption", MessageBoxButtons.YesNo, MessageBoxIcon.Question, true, ref check);
+			timer.Dispose();
+			Assert.Equal(DialogResult.No, result);
+			Assert.True(check);
 		}
 	}
 }
