@@ -67,6 +67,7 @@ namespace Zenvitor.ScreenRecorder
 
             // Mouse ups on the surface also feed the key-to-mouse-up delay check.
             Surf.MouseUp += OnSurfaceMouseUp;
+            Surf.SurfaceMessage += OnSurfaceMessage;
            
             if (showTips)
             {

@@ -150,6 +150,33 @@ namespace ZenvitorTests
 		}
 
 		[Fact]
+		public void ScreenshotEditorDrawsOnTheDraggedRegionAndCopiesIt()
+		{
+			CaptureSurface surf;
+			using (WhenShown<CaptureFormWithEdit>(form =>
+			{
+				CaptureSurface s = AllControls(form).OfType<CaptureSurface>().First();
+				Drag(s, 100, 100, 300, 250);
+				ToolStripItem[] items = AllControls(form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).ToArray();
+				items.First(i => DrawingModes.Rectangle.Equals(i.Tag)).PerformClick();
+				Drag(s, 110, 120, 200, 200);
+				items.First(i => i.Name == "tsbtnCopy").PerformClick();
+			}))
+			{
+				surf = CaptureFactory.CreateCapture(CaptureMode.AllInOne).DoCapture(new CaptureArguments());
+			}
+			using (surf)
+			using (Bitmap shot = (Bitmap)surf.GetImageForExport())
+			using (Bitmap copied = new Bitmap((Stream)Clipboard.GetData("PNG")))
+			{
+				Assert.Equal(new Size(200, 150), shot.Size);
+				Assert.Equal(Red, shot.GetPixel(10, 50).ToArgb());
+				Assert.Equal(shot.Size, copied.Size);
+				Assert.Equal(Red, copied.GetPixel(10, 50).ToArgb());
+			}
+		}
+
+		[Fact]
 		public void RegionPickerReturnsTheDraggedRectangle()
 		{
 			Rectangle region;
