@@ -22,6 +22,7 @@ namespace Zenvitor.CommUtilities
 
         /// <summary>
         /// Loads every language file of the folder; "" means the Language folder beside the program.
+        /// Get loads that folder itself when nothing was loaded before.
         /// </summary>
         public static void Init(string dir, bool loadAll)
         {
@@ -29,11 +30,15 @@ namespace Zenvitor.CommUtilities
             {
                 dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language");
             }
-            LangInfos = Directory.GetFiles(dir, "*.ini").OrderBy(f => f, StringComparer.OrdinalIgnoreCase).Select(Load).ToArray();
+            LangInfos = !Directory.Exists(dir) ? new LangInfo[0] : Directory.GetFiles(dir, "*.ini").OrderBy(f => f, StringComparer.OrdinalIgnoreCase).Select(Load).ToArray();
         }
 
         public static string Get(string key)
         {
+            if (LangInfos == null)
+            {
+                Init("", true);
+            }
             string value;
             if (TryGet(CurrentLanguageName, key, out value) || TryGet(DefaultLanguageName, key, out value))
             {

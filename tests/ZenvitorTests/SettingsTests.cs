@@ -114,5 +114,14 @@ namespace ZenvitorTests
 			Assert.Equal(DialogResult.No, result);
 			Assert.True(check);
 		}
+
+		[Fact]
+		public void ThemeTableAndFormResourcesLoad()
+		{
+			foreach (var property in typeof(IResourceTable).GetProperties())
+				Assert.NotNull(property.GetValue(ResMgr.Table));
+			var resources = new System.ComponentModel.ComponentResourceManager(typeof(UploadSettingForm));
+			Assert.IsType<System.Drawing.Bitmap>(resources.GetObject("ctDir.Image"));
+		}
 	}
 }
