@@ -59,15 +59,16 @@ namespace Zenvitor.ScreenRecorder
             ShowInTaskbar = false;
             int pad = DpiProcessor.GetScaledValue(20, ScaleXY.X);
 
-            var pic = new PictureBox { Image = GetIconImage(icon), SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(pad, HEADER_HEIGHT + pad) };
-            var lbl = new Label { Text = text, BackColor = Color.Transparent };
-            lbl.Location = new Point(pic.Image == null ? pad : pic.Right + pad / 2, HEADER_HEIGHT + pad);
-            lbl.Size = lbl.GetPreferredSize(new Size(DpiProcessor.GetScaledValue(360, ScaleXY.X), 0));
+            Image image = GetIconImage(icon);
+            var pic = new PictureBox { Image = image, Location = new Point(pad, HEADER_HEIGHT + pad), Size = image == null ? Size.Empty : image.Size };
+            var lbl = new Label { Text = text, Font = Font, BackColor = Color.Transparent };
+            lbl.Location = new Point(image == null ? pad : pic.Right + pad / 2, HEADER_HEIGHT + pad);
+            lbl.Size = TextRenderer.MeasureText(text, Font, new Size(DpiProcessor.GetScaledValue(360, ScaleXY.X), 0), TextFormatFlags.WordBreak);
             Controls.Add(pic);
             Controls.Add(lbl);
             int bottom = Math.Max(pic.Bottom, lbl.Bottom) + pad;
 
-            chkCheck = new CheckBox { Text = checkText, Checked = checkState, AutoSize = true, Visible = showCheckBox, BackColor = Color.Transparent };
+            chkCheck = new CheckBox { Text = checkText, Font = Font, Checked = checkState, AutoSize = true, Visible = showCheckBox, BackColor = Color.Transparent };
             if (showCheckBox)
             {
                 chkCheck.Location = new Point(lbl.Left, bottom - pad / 2);
