@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Zenvitor.CommUtilities;
 using Zenvitor.ScreenRecorder;
 using GarbeNor.Record;
+using Zenvitor.ScreenRecorder.Views;
 
 namespace Zenvitor.ScreenRecorder
 {

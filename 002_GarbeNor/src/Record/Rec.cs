@@ -517,7 +517,7 @@ namespace GarbeNor.Record
 				}
 				else
 				{
-					origin = grabber.Grab(rect.Location);
+					origin = grabber.Grab(opt.RecordRect.Location);
 				}
 				mouse.Paint(grabber.Frame, origin, opt.RecordType != enumRecType.Webcam);
 			}
