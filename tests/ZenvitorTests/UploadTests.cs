@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Threading;
 using Xunit;
 using Zenvitor.Net.Upload;
+using Zenvitor.ScreenRecorder;
 
 namespace ZenvitorTests
 {
@@ -50,9 +51,19 @@ namespace ZenvitorTests
 		}
 	}
 
+	[Collection("AppConfig")]
 	public class UploadTests : IClassFixture<FtpServerFixture>, IDisposable
 	{
+		/// <summary>UploadProcessor keeps its listeners for good, so one listener forwards to the running test.</summary>
+		private static Action<UploadProgress> sink;
+
+		static UploadTests()
+		{
+			UploadProcessor.AttachProgressChangedListener((s, e) => sink?.Invoke(e));
+		}
+
 		private readonly FtpServerFixture ftp;
+		private readonly string savedIni = Ini.IniFilePath;
 		private readonly string work = Path.Combine(Path.GetTempPath(), "zenvitor-upload-" + Guid.NewGuid().ToString("N"));
 		private readonly string[] saved = { Credential.FTP.Server, Credential.FTP.Port, Credential.FTP.UserName, Credential.FTP.Password,
 			Credential.FTP.RemoteDir, Credential.YouTube.Server, Credential.YouTube.UserName, Credential.YouTube.Password };
@@ -61,11 +72,14 @@ namespace ZenvitorTests
 		{
 			this.ftp = ftp;
 			Directory.CreateDirectory(work);
-			Credential.FTP.Server = "127.0.0.1";
-			Credential.FTP.Port = ftp.Port.ToString();
-			Credential.FTP.UserName = "user";
-			Credential.FTP.Password = "pass";
-			Credential.FTP.RemoteDir = "videos";
+			Ini.IniFilePath = Path.Combine(work, "ScreenRecorder.ini");
+			AppConfig.UploadFtpUrl = "127.0.0.1";
+			AppConfig.UploadFtpPort = ftp.Port.ToString();
+			AppConfig.UploadFtpUserName = "user";
+			AppConfig.UploadFtpPassword = "pass";
+			AppConfig.UploadFtpRemoteDir = "videos";
+			AppConfig.UploadYouTubeClientID = "me@example.com";
+			AppConfig.UploadYouTubePassword = "secret";
 		}
 
 		public void Dispose()
@@ -73,6 +87,8 @@ namespace ZenvitorTests
 			Credential.FTP.Server = saved[0]; Credential.FTP.Port = saved[1]; Credential.FTP.UserName = saved[2];
 			Credential.FTP.Password = saved[3]; Credential.FTP.RemoteDir = saved[4]; Credential.YouTube.Server = saved[5];
 			Credential.YouTube.UserName = saved[6]; Credential.YouTube.Password = saved[7];
+			Ini.IniFilePath = savedIni;
+			sink = null;
 			Directory.Delete(work, true);
 		}
 
@@ -112,22 +128,38 @@ namespace ZenvitorTests
 			return reports;
 		}
 
+		/// <summary>Runs an upload the way the program starts it and returns what the listeners heard.</summary>
+		private static List<UploadProgress> Listen(Action start)
+		{
+			var reports = new List<UploadProgress>();
+			var done = new ManualResetEventSlim();
+			sink = e =>
+			{
+				lock (reports) reports.Add(e);
+				if (e.Status == UploadStatus.Completed || e.Status == UploadStatus.Failed) done.Set();
+			};
+			start();
+			Assert.True(done.Wait(30000), "upload did not finish");
+			return reports;
+		}
+
 		[Fact]
 		public void FtpUploadLandsByteForByteWithProgress()
 		{
-			string path = MakeFile("clip one.mp4", 700 * 1024);
-			var reports = Upload(SupportedWebsite.FTP, path, null);
+			var file = new RecordAVFile(MakeFile("clip one.mp4", 700 * 1024));
+			var reports = Listen(() => UploadProcessor.UploadFileToFTP(file));
 			UploadProgress last = reports.Last();
 			Assert.Equal(UploadStatus.Completed, last.Status);
 			Assert.Equal($"ftp://127.0.0.1:{ftp.Port}/videos/clip%20one.mp4", last.URL);
 			Assert.Equal(SupportedWebsite.FTP, last.Website);
-			Assert.Equal(path, last.FileName);
-			Assert.Equal(File.ReadAllBytes(path), File.ReadAllBytes(Path.Combine(ftp.Root, "videos", "clip one.mp4")));
+			Assert.Equal(file.FullPath, last.FileName);
+			Assert.Equal(File.ReadAllBytes(file.FullPath), File.ReadAllBytes(Path.Combine(ftp.Root, "videos", "clip one.mp4")));
 			Assert.Equal(UploadStatus.Starting, reports[0].Status);
 			var percents = reports.Where(r => r.Status == UploadStatus.Uploading).Select(r => r.Percent).ToList();
 			Assert.True(percents.Count > 5);
 			Assert.Equal(percents.OrderBy(p => p), percents);
 			Assert.Equal(100, percents.Last());
+			Assert.True(SpinWait.SpinUntil(() => file.Uploader == null, 2000));
 		}
 
 		[Fact]
@@ -157,29 +189,40 @@ namespace ZenvitorTests
 		[Fact]
 		public void YouTubeUploadToTheStandInReturnsTheWatchAddress()
 		{
+			AppConfig.UploadShowVideoInfo = false;
 			Credential.YouTube.Server = $"http://127.0.0.1:{FreePort()}/";
-			Credential.YouTube.UserName = "me@example.com";
-			Credential.YouTube.Password = "secret";
 			string store = Path.Combine(work, "youtube");
-			string path = MakeFile("talk.mp4", 200 * 1024);
-			var meta = new VideoMeta { Title = "My talk", Description = "a & b", Tag = "x,y", Category = "Education", IsPublic = false };
+			var file = new RecordAVFile(MakeFile("my talk.mp4", 200 * 1024));
 			using (new YouTubeStandIn(Credential.YouTube.Server, store))
 			{
-				UploadProgress last = Upload(SupportedWebsite.YouTube, path, meta).Last();
+				UploadProgress last = Listen(() => UploadProcessor.UploadFileToYoutube(file, null)).Last();
 				Assert.Equal(UploadStatus.Completed, last.Status);
 				Assert.StartsWith("https://www.youtube.com/watch?v=", last.URL);
 				string id = last.URL.Substring(last.URL.IndexOf("v=") + 2);
-				Assert.Equal(File.ReadAllBytes(path), File.ReadAllBytes(Path.Combine(store, id + ".mp4")));
+				Assert.Equal(File.ReadAllBytes(file.FullPath), File.ReadAllBytes(Path.Combine(store, id + ".mp4")));
 				var info = File.ReadAllLines(Path.Combine(store, id + ".txt"));
-				Assert.Contains("title=My talk", info);
-				Assert.Contains("description=a & b", info);
-				Assert.Contains("category=Education", info);
-				Assert.Contains("privacy=private", info);
+				Assert.Contains("user=me@example.com", info);
+				Assert.Contains("title=my talk", info);
+				Assert.Contains("category=" + YoutubeUploadForm.DefaultMeta.Category, info);
+				Assert.Contains("privacy=public", info);
 
-				Credential.YouTube.Password = "";
-				last = Upload(SupportedWebsite.YouTube, path, meta).Last();
+				AppConfig.UploadYouTubePassword = "";
+				last = Listen(() => UploadProcessor.UploadFileToYoutube(file, null)).Last();
 				Assert.Equal(ErrCode.ParamError, last.ErrorCode);
 			}
+		}
+
+		[Fact]
+		public void AudioGoesToYouTubeOnlyWhenTheRememberedAnswerAllowsIt()
+		{
+			AppConfig.UploadShowVideoInfo = false;
+			AppConfig.UploadShowYoutubeAudioWarning = false;
+			AppConfig.UploadYoutubeAudio = false;
+			var file = new RecordAVFile(MakeFile("voice.mp3", 100));
+			UploadProcessor.UploadFileToYoutube(file, null);
+			Assert.Null(file.Uploader);
+			AppConfig.UploadYoutubeAudio = true;
+			Assert.NotEmpty(Listen(() => UploadProcessor.UploadFileToYoutube(file, null)));
 		}
 	}
 }
