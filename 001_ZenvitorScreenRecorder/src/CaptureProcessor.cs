@@ -2,6 +2,7 @@ using Zenvitor.CommUtilities;
 using log4net;
 using System;
 using System.Windows.Forms;
+using Zenvitor.ScreenRecorder.Forms;
 
 namespace Zenvitor.ScreenRecorder
 {
