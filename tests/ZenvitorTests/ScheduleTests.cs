@@ -8,6 +8,11 @@ using Zenvitor.ScreenRecorder;
 
 namespace ZenvitorTests
 {
+	// Runs alone: the tests change XDG_CONFIG_HOME, which the whole process sees.
+	[CollectionDefinition("Schedule", DisableParallelization = true)]
+	public class ScheduleCollection { }
+
+	[Collection("Schedule")]
 	public class ScheduleTests : IDisposable
 	{
 		// TaskIO keeps its file under Application.UserAppDataPath, which Mono builds from
