@@ -13,7 +13,7 @@ namespace Zenvitor.ScreenRecorder
         public string Key { get; set; }
         public HotKeyHandler Handler { get; set; }
         public bool registeredOK = false;
-        public HotkeyInfo(string name, string showingText, string key, HotKeyHandler handler)
+        public HotkeyInfo(string name, string showingText, string key, HotKeyHandler handler = null)
         {
             this.Name = name;
             this.ShowingText = showingText;

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Zenvitor.CommUtilities;
 using Zenvitor.ScreenRecorder.Controls;
+using Zenvitor.ScreenRecorder.Forms;
 using Zenvitor.WinAPI;
 
 namespace Zenvitor.ScreenRecorder

@@ -108,7 +108,7 @@ namespace Zenvitor.ScreenRecorder
                 {
                     Directory.CreateDirectory(tempDir);
                 }
-                FileManager.OpenFolderAndSelectFiles(tempDir);
+                GarbeNor.FileManager.OpenFolder(tempDir);
             }
             catch (Exception ex)
             {

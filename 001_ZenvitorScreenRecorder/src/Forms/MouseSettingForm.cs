@@ -162,12 +162,12 @@ namespace Zenvitor.ScreenRecorder.Forms
         {
             // Scale the largest spot size with the screen's horizontal DPI, the same way the
             // preview box below is scaled.
-            tkbHotSpotSize.Maximum = Processors.DpiProcessor.GetScaledValue(100,
-                Processors.ScaleXY.X);
+            tkbHotSpotSize.Maximum = DpiProcessor.GetScaledValue(100,
+                ScaleXY.X);
             lblChoseHotSpotColor.Size = lblChoseLColor.Size = lblChoseRColor.Size =
-                    lblHotSpotSizeShow.Size = Processors.DpiProcessor.GetScaledSize(40, 18);
+                    lblHotSpotSizeShow.Size = DpiProcessor.GetScaledSize(40, 18);
 
-            lblHotSpotShow.Size = Processors.DpiProcessor.GetScaledSize(104, 104);
+            lblHotSpotShow.Size = DpiProcessor.GetScaledSize(104, 104);
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace Zenvitor.ScreenRecorder.Forms
 
             //size
             lblLeftColor.Height = lblRightColor.Height = lblHotSpotColor.Height = lblHotSpotSize.Height =
-                Processors.DpiProcessor.GetScaledValue(24, Processors.ScaleXY.Y);
+                DpiProcessor.GetScaledValue(24, ScaleXY.Y);
 
             // Size each caption to its text plus a small margin, then place its swatch just to the
             // right, so longer translations never overlap.
