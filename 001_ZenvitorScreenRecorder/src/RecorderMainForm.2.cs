@@ -451,6 +451,7 @@ namespace Zenvitor.ScreenRecorder
             foreach (ToolStripDropDown t in dropmenus)
             {
                 t.DropShadowEnabled = false;
+                t.Renderer = mainMenu.Renderer;
             }
 
             pnlMainMenu.BackColor = ResMgr.Table.MainMenuNormalBackColor;

@@ -269,6 +269,8 @@ namespace Zenvitor.ScreenRecorder
 		protected override void OnShown(EventArgs e)
 		{
 			base.OnShown(e);
+			// The buttons are laid out once they are visible; hidden ones leave no gap.
+			this.UpdateLayout();
 			bool needSetHotkey = false;
 			this.RegisterHotkey(ref needSetHotkey, false);
 			if (needSetHotkey)
