@@ -367,7 +367,6 @@ namespace Zenvitor.ScreenRecorder
 		private void SetFileRow(int index, RecordAVFile file)
 		{
 			DataGridViewRow row = this.dgvFileList.Rows[index];
-			row.ReadOnly = true;
 			row.Cells[0].Value = file.FileName;
 			row.Cells[0].ToolTipText = file.FullPath;
 			row.Cells[1].Value = file.Size;
@@ -483,8 +482,14 @@ namespace Zenvitor.ScreenRecorder
 			{
 				return;
 			}
-			DataGridViewCell cell = this.dgvFileList.SelectedRows[this.dgvFileList.SelectedRows.Count - 1].Cells[0];
-			cell.ReadOnly = false;
+			DataGridViewRow row = this.dgvFileList.SelectedRows[this.dgvFileList.SelectedRows.Count - 1];
+			// Rows are read-only (RowTemplate); only the name cell of this row becomes editable.
+			row.ReadOnly = false;
+			foreach (DataGridViewCell rowCell in row.Cells)
+			{
+				rowCell.ReadOnly = (rowCell.ColumnIndex != 0);
+			}
+			DataGridViewCell cell = row.Cells[0];
 			this.dgvFileList.CurrentCell = cell;
 			cell.Value = file.FileTitle;
 			this.dgvFileList.BeginEdit(true);
