@@ -15,7 +15,7 @@ namespace Zenvitor.ScreenRecorder
     public class YoutubeAudioFileForm : PopupFrameForm
     {
         private Label lblMessage = new Label { Dock = DockStyle.Fill, Padding = new Padding(16), BackColor = Color.White };
-        private LinkLabel lnkHelp = new LinkLabel { Dock = DockStyle.Bottom, Height = 24, Padding = new Padding(16, 0, 16, 0), BackColor = Color.White };
+        private LinkLabel lnkHelp = new LinkLabel { Dock = DockStyle.Fill };
         private CheckBox chkDontAsk = new CheckBox { AutoSize = true, Margin = new Padding(8, 8, 24, 0) };
         private ImageButtonEx btnYes = new ImageButtonEx { Size = new Size(90, 26), ShowIcon = false, DialogResult = DialogResult.Yes };
         private ImageButtonEx btnNo = new ImageButtonEx { Size = new Size(90, 26), ShowIcon = false, DialogResult = DialogResult.No };
@@ -25,7 +25,7 @@ namespace Zenvitor.ScreenRecorder
         {
             this.filePath = filePath;
             Font = Fonts.Font12;
-            ClientSize = DpiProcessor.GetScaledSize(440, 180);
+            ClientSize = DpiProcessor.GetScaledSize(440, 220);
             StartPosition = FormStartPosition.CenterParent;
             ShowInTaskbar = false;
 
@@ -36,8 +36,11 @@ namespace Zenvitor.ScreenRecorder
             btnNo.BackColorTheme = App.IsFreeVersion ? ImageButtonEx.ColorTheme.Orange : ImageButtonEx.ColorTheme.Gray;
             lnkHelp.LinkClicked += (sender, e) => FileManager.OpenURL(Url.YoutubeAudioHelp);
 
+            Panel pnlHelp = new Panel { Dock = DockStyle.Bottom, Height = 28, Padding = new Padding(16, 0, 16, 8), BackColor = Color.White };
+            pnlHelp.Controls.Add(lnkHelp);
+
             Controls.Add(lblMessage);
-            Controls.Add(lnkHelp);
+            Controls.Add(pnlHelp);
             Controls.Add(pnlBottom);
             AcceptButton = btnNo;
             CancelButton = btnNo;

@@ -51,7 +51,6 @@ namespace ZenvitorTests
 		}
 	}
 
-	[Collection("AppConfig")]
 	public class UploadTests : IClassFixture<FtpServerFixture>, IDisposable
 	{
 		/// <summary>UploadProcessor keeps its listeners for good, so one listener forwards to the running test.</summary>
@@ -186,14 +185,39 @@ namespace ZenvitorTests
 			Assert.True(reports.Count(r => r.Status == UploadStatus.Uploading) < 3);
 		}
 
+		private static IEnumerable<System.Windows.Forms.Control> Descendants(System.Windows.Forms.Control c)
+		{
+			return c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
+		}
+
+		/// <summary>Fills the video information dialog once it opens and presses its Upload button.</summary>
+		private static System.Windows.Forms.Timer AnswerVideoInfo(string description)
+		{
+			var timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				var form = System.Windows.Forms.Application.OpenForms.OfType<YoutubeUploadForm>().FirstOrDefault(f => f.Visible);
+				if (form == null) return;
+				timer.Stop();
+				var all = Descendants(form).ToList();
+				all.OfType<System.Windows.Forms.TextBox>().Single(t => t.Multiline).Text = description;
+				all.OfType<System.Windows.Forms.RadioButton>().Single(r => r.Text == "Private").Checked = true;
+				((System.Windows.Forms.Button)form.AcceptButton).PerformClick();
+			};
+			timer.Start();
+			return timer;
+		}
+
 		[Fact]
 		public void YouTubeUploadToTheStandInReturnsTheWatchAddress()
 		{
-			AppConfig.UploadShowVideoInfo = false;
+			LangProcessor.Initilize();
+			AppConfig.UploadShowVideoInfo = true;
 			Credential.YouTube.Server = $"http://127.0.0.1:{FreePort()}/";
 			string store = Path.Combine(work, "youtube");
 			var file = new RecordAVFile(MakeFile("my talk.mp4", 200 * 1024));
 			using (new YouTubeStandIn(Credential.YouTube.Server, store))
+			using (AnswerVideoInfo("a & b"))
 			{
 				UploadProgress last = Listen(() => UploadProcessor.UploadFileToYoutube(file, null)).Last();
 				Assert.Equal(UploadStatus.Completed, last.Status);
@@ -203,9 +227,11 @@ namespace ZenvitorTests
 				var info = File.ReadAllLines(Path.Combine(store, id + ".txt"));
 				Assert.Contains("user=me@example.com", info);
 				Assert.Contains("title=my talk", info);
+				Assert.Contains("description=a & b", info);
 				Assert.Contains("category=" + YoutubeUploadForm.DefaultMeta.Category, info);
-				Assert.Contains("privacy=public", info);
+				Assert.Contains("privacy=private", info);
 
+				AppConfig.UploadShowVideoInfo = false;
 				AppConfig.UploadYouTubePassword = "";
 				last = Listen(() => UploadProcessor.UploadFileToYoutube(file, null)).Last();
 				Assert.Equal(ErrCode.ParamError, last.ErrorCode);
