@@ -162,6 +162,23 @@ namespace ZenvitorTests
 		}
 
 		[Fact]
+		public void UploadSettingsOkReachesTheFtpUploader()
+		{
+			LangProcessor.Initilize();
+			using (var form = new UploadSettingForm { ShowingTab = UploadSettingForm.Tab.FTP })
+			{
+				form.Show();
+				form.Controls.Find("txtFtpUrl", true)[0].Text = "ftp.example.org";
+				form.Controls.Find("txtFtpDir", true)[0].Text = "clips";
+				((System.Windows.Forms.Button)form.Controls.Find("btnOK", true)[0]).PerformClick();
+				Assert.Equal(System.Windows.Forms.DialogResult.OK, form.DialogResult);
+			}
+			Assert.Equal("ftp.example.org", Credential.FTP.Server);
+			Assert.Equal("clips", Credential.FTP.RemoteDir);
+			Assert.Equal(ftp.Port.ToString(), Credential.FTP.Port);
+		}
+
+		[Fact]
 		public void FtpWrongPasswordIsAnAuthenticationError()
 		{
 			Credential.FTP.Password = "wrong";
