@@ -24,6 +24,22 @@ namespace Zenvitor.Net.Upload
             new Thread(Serve) { IsBackground = true }.Start();
         }
 
+        /// <summary>
+        /// For Program.Main, so the program's own YouTube uploads have a service to reach; null
+        /// when the address cannot be taken (the upload then fails as with no network).
+        /// </summary>
+        public static YouTubeStandIn TryStart(string address, string folder)
+        {
+            try
+            {
+                return new YouTubeStandIn(address, folder);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
         private void Serve()
         {
             while (listener.IsListening)
