@@ -27,7 +27,7 @@ namespace Zenvitor.Net.Upload
             stopping = false;
             this.website = website;
             this.filePath = filePath;
-            Thread thread = new Thread(() => Run(website, filePath, meta));
+            Thread thread = new Thread(() => Run(meta));
             thread.IsBackground = true;
             thread.Start();
         }
@@ -47,7 +47,7 @@ namespace Zenvitor.Net.Upload
             Stop();
         }
 
-        private void Run(SupportedWebsite website, string filePath, VideoMeta meta)
+        private void Run(VideoMeta meta)
         {
             Report(new UploadProgress { Status = UploadStatus.Starting });
             UploadProgress result = new UploadProgress { Status = UploadStatus.Failed };
