@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using Zenvitor.CommUtilities;
+using Zenvitor.ScreenRecorder.Forms;
 using log4net;
 
 namespace Zenvitor.ScreenRecorder
@@ -41,6 +42,18 @@ namespace Zenvitor.ScreenRecorder
         public static bool IsLicenseRegistered
         {
             get { return license.State == enumLicenseState.lsGenuine; }
+        }
+
+        /// <summary>
+        /// Shows the trial reminder modally, as AppMainForm.CheckLicense does.
+        /// </summary>
+        public static void WarnTrial(Form owner)
+        {
+            using (TrialReminderForm frmNotRegistered = new TrialReminderForm())
+            {
+                frmNotRegistered.StartPosition = FormStartPosition.CenterParent;
+                frmNotRegistered.ShowDialog(owner);
+            }
         }
 
         public static bool UsingPublicLicense
