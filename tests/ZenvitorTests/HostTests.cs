@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
 using System.Globalization;
 using System.IO;
 using Zenvitor.ScreenRecorder;
@@ -53,6 +56,54 @@ namespace ZenvitorTests
 			Assert.Equal(0, RegisterMgr.GetTrialDaysLeft());
 			FirstRunDaysAgo(trialFile, RegisterMgr.MaxTrialDays + 10);
 			Assert.Equal(0, RegisterMgr.GetTrialDaysLeft());
+		}
+
+		[Fact]
+		public void AHotkeyTakenTwiceIsRefusedAndWmHotkeyRunsTheFirst()
+		{
+			int pressed = 0;
+			var keys = new List<HotkeyInfo>
+			{
+				new HotkeyInfo("RecStart", "", "Ctrl+Shift+F9", () => pressed++),
+				new HotkeyInfo("Screenshot", "", "Ctrl+Shift+F9", () => pressed += 10),
+			};
+			try
+			{
+				Assert.False(HotkeyProcessor.RegisterHotkeys(new IntPtr(1), keys));
+				Assert.True(keys[0].registeredOK);
+				Assert.False(keys[1].registeredOK);
+				Assert.Contains("Ctrl+Shift+F9", HotkeyProcessor.GetFailedKeyNames());
+				var message = Message.Create(new IntPtr(1), 0x0312, new IntPtr(1), IntPtr.Zero);
+				Assert.True(HotkeyProcessor.HandleMessages(ref message));
+				Assert.Equal(1, pressed);
+			}
+			finally
+			{
+				HotkeyProcessor.UnRegisterHotkeys();
+			}
+			Assert.True(HotkeyProcessor.RegisterHotkeys(new IntPtr(1), keys.GetRange(1, 1)));
+			HotkeyProcessor.UnRegisterHotkeys();
+		}
+
+		[Fact]
+		public void ScreenCaptorCapturesTheRegionItIsGiven()
+		{
+			using (var form = new Form { FormBorderStyle = FormBorderStyle.None, BackColor = Color.Lime, StartPosition = FormStartPosition.Manual,
+				Location = new Point(200, 150), Size = new Size(120, 80), TopMost = true })
+			{
+				form.Show();
+				for (int i = 0; i < 20; i++)
+				{
+					Application.DoEvents();
+					System.Threading.Thread.Sleep(25);
+				}
+				using (Bitmap shot = ScreenCaptor.CaptureRectangle(new Rectangle(180, 140, 60, 40)))
+				{
+					Assert.Equal(new Size(60, 40), shot.Size);
+					Assert.Equal(Color.Lime.ToArgb(), shot.GetPixel(30, 20).ToArgb());
+					Assert.NotEqual(Color.Lime.ToArgb(), shot.GetPixel(5, 5).ToArgb());
+				}
+			}
 		}
 	}
 }
