@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
+using Zenvitor.ScreenRecorder;
 using Zenvitor.ScreenRecorder.Controls;
 using Xunit;
 
@@ -12,6 +14,35 @@ namespace ZenvitorTests
 			public void Press(Keys keys)
 			{
 				OnKeyDown(new KeyEventArgs(keys));
+			}
+		}
+
+		class Popup : PopupFrameForm
+		{
+			public void ClickCloseButton()
+			{
+				Rectangle r = GetCloseButtonRect();
+				var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+				OnMouseDown(e);
+				OnMouseUp(e);
+				OnMouseClick(e);
+			}
+		}
+
+		/// <summary>
+		/// A dialog that does not close within 3 s ends with Abort instead of hanging the run.
+		/// </summary>
+		static DialogResult ShowDialogAtMost3s(PopupFrameForm dialog)
+		{
+			using (var timer = new Timer { Interval = 3000 })
+			{
+				timer.Tick += (s, e) =>
+				{
+					dialog.DisableUserClose = false;
+					dialog.DialogResult = DialogResult.Abort;
+				};
+				timer.Start();
+				return dialog.ShowDialog();
 			}
 		}
 
@@ -32,7 +63,7 @@ namespace ZenvitorTests
 		[Fact]
 		public void GetRowIndexAtFindsRowsAndMinusOneBelowTheLast()
 		{
-			using (var form = new Form { ClientSize = new System.Drawing.Size(300, 300) })
+			using (var form = new Form { ClientSize = new Size(300, 300) })
 			{
 				var grid = NewGrid(form, 3);
 				form.Show();
@@ -93,6 +124,28 @@ namespace ZenvitorTests
 
 				cell.Status = DataGridViewStatus.None;
 				Assert.Equal("", cell.ToolTipText);
+			}
+		}
+	
+		[Fact]
+		public void PopupClosesOnItsCloseButtonEvenWhenUserCloseIsDisabled()
+		{
+			using (var popup = new Popup { DisableUserClose = true })
+			{
+				popup.Shown += (s, e) => popup.ClickCloseButton();
+				Assert.Equal(DialogResult.Cancel, ShowDialogAtMost3s(popup));
+			}
+		}
+
+		[Fact]
+		public void PopupClosesWithItsOkButton()
+		{
+			using (var popup = new Popup())
+			{
+				var ok = new ImageButtonEx { DialogResult = DialogResult.OK, BackColorTheme = ImageButtonEx.ColorTheme.Green };
+				popup.Controls.Add(ok);
+				popup.Shown += (s, e) => ok.PerformClick();
+				Assert.Equal(DialogResult.OK, ShowDialogAtMost3s(popup));
 			}
 		}
 	}
