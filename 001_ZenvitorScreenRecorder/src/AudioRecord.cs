@@ -59,7 +59,7 @@ namespace Zenvitor.ScreenRecorder
                 return false;
             }
 
-            if (RecordEnv.UsingAudioInput == AudioInputType.None)
+            if (RecordEnv.UsingAudioInput == enumAudioInput.None)
             {
                 log.Error("None audio input for recording audio.");
                 return false;

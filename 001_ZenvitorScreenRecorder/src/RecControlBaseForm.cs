@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using GarbeNor.Record;
+using Zenvitor.CommUtilities;
 using log4net;
 
 namespace Zenvitor.ScreenRecorder

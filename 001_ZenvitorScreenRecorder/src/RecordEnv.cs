@@ -229,6 +229,39 @@ namespace Zenvitor.ScreenRecorder
 
         public static string UsingAudioFormat { get; set; }
 
+        public static event Action SystemVolumeChanged = delegate { };
+        public static event Action MicrophoneVolumeChanged = delegate { };
+
+        /// <summary>
+        /// Volume (0..100) of the system sound device in use; setting a new value raises
+        /// SystemVolumeChanged.
+        /// </summary>
+        public static int SystemVolume
+        {
+            get { return RecAudio.VolumeGet(enumAudioDeviceType.SystemSound, UsingSystemSoundDevice); }
+            set
+            {
+                if (value != SystemVolume)
+                {
+                    RecAudio.VolumeSet(enumAudioDeviceType.SystemSound, value, UsingSystemSoundDevice);
+                    SystemVolumeChanged();
+                }
+            }
+        }
+
+        public static int MicrophoneVolume
+        {
+            get { return RecAudio.VolumeGet(enumAudioDeviceType.Microphone, UsingMicrophoneDevice); }
+            set
+            {
+                if (value != MicrophoneVolume)
+                {
+                    RecAudio.VolumeSet(enumAudioDeviceType.Microphone, value, UsingMicrophoneDevice);
+                    MicrophoneVolumeChanged();
+                }
+            }
+        }
+
         public static string[] AudioInputs
         {
             get

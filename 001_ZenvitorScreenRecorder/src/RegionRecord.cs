@@ -74,6 +74,7 @@ namespace Zenvitor.ScreenRecorder
                     screenBounds.ToString(), RecOptions.RecordRect.ToString());
                 var rect = RecOptions.RecordRect;
                 rect.Intersect(screenBounds);
+                RecOptions.RecordRect = rect;
                 log.InfoFormat("Corped rec rect: {0}.", RecOptions.RecordRect.ToString());
             }
 

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
+using Regex = System.Text.RegularExpressions.Regex;
 using System.Threading;
 using log4net;
 using Zenvitor.CommUtilities;
