@@ -177,6 +177,48 @@ namespace ZenvitorTests
 		}
 
 		[Fact]
+		public void EmailDraftCarriesTheExportedImage()
+		{
+			using (CaptureSurface surf = NewSurface())
+			using (ShareDestionation dest = new ShareDestionation(ShareDestionation.ShareDest.Email))
+			{
+				surf.SetCanvasRect(new Rectangle(90, 0, 20, 10));
+				DateTime start = DateTime.Now.AddSeconds(-1);
+				Assert.True(dest.Export(surf));
+				string draft = new DirectoryInfo(MailClient.Outbox).GetFiles("*.eml").Single(f => f.LastWriteTime >= start).FullName;
+				string eml = File.ReadAllText(draft);
+				File.Delete(draft);
+				string base64 = eml.Split(new[] { "\r\n\r\n" }, StringSplitOptions.None)[2].Split('-')[0];
+				using (Bitmap attached = new Bitmap(new MemoryStream(Convert.FromBase64String(base64))))
+				{
+					Assert.Equal(new Size(20, 10), attached.Size);
+					Assert.Equal(Green, attached.GetPixel(15, 5).ToArgb());
+				}
+			}
+		}
+
+		[Fact]
+		public void PrintSendsThePictureToThePrinter()
+		{
+			DirectoryInfo pdfs = new DirectoryInfo(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"));
+			int before = pdfs.Exists ? pdfs.GetFiles("*.pdf").Length : 0;
+			using (CaptureSurface surf = NewSurface())
+			using (PrintDestionation dest = new PrintDestionation())
+			using (WhenShown<Form>(dialog => AllControls(dialog).OfType<Button>().First(b => b.Text == "OK").PerformClick()))
+			{
+				Assert.True(dest.Export(surf));
+			}
+			for (int i = 0; i < 100 && !(pdfs.Exists && pdfs.GetFiles("*.pdf").Length > before); i++)
+			{
+				System.Threading.Thread.Sleep(100);
+				pdfs.Refresh();
+			}
+			FileInfo[] now = pdfs.GetFiles("*.pdf");
+			Assert.Equal(before + 1, now.Length);
+			now.OrderBy(f => f.LastWriteTime).Last().Delete();
+		}
+
+		[Fact]
 		public void RegionPickerReturnsTheDraggedRectangle()
 		{
 			Rectangle region;
