@@ -358,8 +358,9 @@ namespace Zenvitor.ScreenRecorder
 
             DataGridViewRow row = dgvTasks.SelectedRows[0];
             // Column 0 holds the task name, which is the lookup key in ScheduleTaskProcessor. A
-            // name no longer known yields an empty detail line.
-            ScheduledTask task = ScheduleTaskProcessor.GetTask(row.Cells[0].Value.ToString());
+            // name no longer known yields an empty detail line, as does a row Mono selects while
+            // adding it, before its values are set.
+            ScheduledTask task = ScheduleTaskProcessor.GetTask(Convert.ToString(row.Cells[0].Value));
             lblDetail.Text = task == null ? "" : GetTaskDetails(task);
         }
 
@@ -1767,7 +1768,9 @@ namespace Zenvitor.ScreenRecorder
             this.colStatus,
             this.colStartTime,
             this.colDuration,
-            this.colShutdown});
+            this.colAction,
+            this.colShutdown,
+            this.colDaily});
             this.dgvTasks.ContextMenuStrip = this.menuTaskItem;
             this.dgvTasks.Location = new System.Drawing.Point(11, 25);
             this.dgvTasks.Name = "dgvTasks";
