@@ -245,7 +245,7 @@ namespace Zenvitor.ScreenRecorder
 		/// NotCare and RepeatLast repeat the last record, or record a region when there is none;
 		/// AllInOne records a region and Fullscreen the whole screen. Returns whether a recording runs.
 		/// </summary>
-		private bool DoRecord(QuickRecordType type)
+		internal bool DoRecord(QuickRecordType type)
 		{
 			if (RecordProcessor.IsRecording)
 			{
@@ -337,7 +337,7 @@ namespace Zenvitor.ScreenRecorder
 		/// Updates the row of a file already listed (same full path), or adds it at the top of the
 		/// list and the grid. A file that is no longer processing makes the buttons follow it.
 		/// </summary>
-		private void UpdateFile(RecordAVFile file, bool processing)
+		internal void UpdateFile(RecordAVFile file, bool processing)
 		{
 			int index;
 			lock (this.fileListMutexObj)
@@ -507,7 +507,7 @@ namespace Zenvitor.ScreenRecorder
 		/// Takes the selected, finished files out of the list and the grid and saves the list; with
 		/// deleteFromDisk the files go to the recycle bin too.
 		/// </summary>
-		private void RemoveSelectedItems(bool deleteFromDisk)
+		internal void RemoveSelectedItems(bool deleteFromDisk)
 		{
 			List<string> paths = new List<string>();
 			List<int> indexes = new List<int>();

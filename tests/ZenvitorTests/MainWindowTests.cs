@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using GarbeNor;
+using GarbeNor.Record;
+using Zenvitor.ScreenRecorder;
+using Xunit;
+
+namespace ZenvitorTests
+{
+	public class MainWindowTests : IDisposable
+	{
+		private readonly string dir = Path.Combine(Path.GetTempPath(), "zsr-main-" + Guid.NewGuid().ToString("N"));
+		private readonly string listFile = Path.Combine(new DirectoryInfo(Application.UserAppDataPath).Parent.FullName, "RecordList.xml");
+		private readonly string savedIniPath;
+		private readonly string savedList;
+		private readonly RecorderMainForm form;
+		private readonly DataGridView grid;
+
+		public MainWindowTests()
+		{
+			Directory.CreateDirectory(dir);
+			savedIniPath = Ini.IniFilePath;
+			Ini.IniFilePath = Path.Combine(dir, "ScreenRecorder.ini");
+			savedList = File.Exists(listFile) ? File.ReadAllText(listFile) : null;
+			AppConfig.OutputAutoSaveDir = dir;
+			AppConfig.RecShowHotkeyReminder = AppConfig.RecShowCountdown = AppConfig.RecShowRecordingToolbar = AppConfig.RecShowBoundary = false;
+			RegisterMgr.Initialize();
+			RecordEnv.InitRecorder();
+			form = RecorderMainForm.Instance;
+			grid = (DataGridView)form.Controls.Find("dgvFileList", true)[0];
+		}
+
+		public void Dispose()
+		{
+			Ini.IniFilePath = savedIniPath;
+			if (savedList != null) File.WriteAllText(listFile, savedList); else File.Delete(listFile);
+			Directory.Delete(dir, true);
+		}
+
+		private static void WaitFor(Func<bool> condition, int ms)
+		{
+			for (int waited = 0; !condition() && waited < ms; waited += 50)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			Assert.True(condition());
+		}
+
+		private string AddFile(string name)
+		{
+			string path = Path.Combine(dir, name);
+			File.WriteAllText(path, name);
+			form.UpdateFile(new RecordAVFile(path, "1 KB", "00:00:01") { CanOperate = true }, false);
+			return path;
+		}
+
+		private string[] SavedPaths()
+		{
+			return VidoeFileMgr.LoadFileInfo().Select(f => f.FullPath).Where(p => p.StartsWith(dir)).ToArray();
+		}
+
+		[Fact]
+		public void FormStartsAndARecordingEndsInTheSavedList()
+		{
+			var menu = (ToolStrip)form.Controls.Find("mainMenu", true)[0];
+			Assert.Equal(Zenvitor.CommUtilities.Lang.Get("RecordRecord"), menu.Items["tsbtnStartRecord"].Text);
+			Assert.True(form.DoRecord(RecorderMainForm.QuickRecordType.Fullscreen));
+			Thread.Sleep(1500);
+			RecordProcessor.StopRecording();
+			WaitFor(() => grid.Rows.Count > 0 && SavedPaths().Length > 0, 20000);
+			string path = SavedPaths()[0];
+			Assert.StartsWith(dir, path);
+			Assert.True(File.Exists(path));
+			Assert.Equal(Path.GetFileName(path), grid.Rows[0].Cells[0].Value);
+		}
+
+		[Fact]
+		public void RemoveAndDeleteActOnTheSelectedRows()
+		{
+			int before = grid.Rows.Count;
+			string a = AddFile("a.mp4"), b = AddFile("b.mp4"), c = AddFile("c.mp4");
+			grid.ClearSelection();
+			grid.Rows[0].Selected = true;   // c
+			form.RemoveSelectedItems(false);
+			Assert.True(File.Exists(c));
+			Assert.Equal(new[] { b, a }, SavedPaths());
+			grid.ClearSelection();
+			grid.Rows[1].Selected = true;   // a
+			form.RemoveSelectedItems(true);
+			Assert.False(File.Exists(a));
+			Assert.True(File.Exists(b));
+			Assert.Equal(new[] { b }, SavedPaths());
+			Assert.Equal(before + 1, grid.Rows.Count);
+		}
+	}
+}
