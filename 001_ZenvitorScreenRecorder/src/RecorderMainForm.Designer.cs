@@ -495,11 +495,17 @@ namespace Zenvitor.ScreenRecorder
 			this.dgvFileList.BeginEdit(true);
 		}
 
+		/// <summary>
+		/// Asks first; the files leave the disk too when "delete from disk" stays checked (the
+		/// choice is kept in AppConfig.RecDeleteFromDisk).
+		/// </summary>
 		private void DeleteSelectedItems()
 		{
-			if (this.dgvFileList.SelectedRows.Count > 0 && MessageBoxForm.Show(this, Lang.Get("RecordDeleteTip"), Lang.Get("RecordDelete"), MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
+			bool fromDisk = AppConfig.RecDeleteFromDisk;
+			if (this.dgvFileList.SelectedRows.Count > 0 && MessageBoxForm.Show(this, Lang.Get("RecordDeleteTip"), Lang.Get("RecordDelete"), Lang.Get("DeleteFromDisk"), MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, true, ref fromDisk) == DialogResult.OK)
 			{
-				this.RemoveSelectedItems(true);
+				AppConfig.RecDeleteFromDisk = fromDisk;
+				this.RemoveSelectedItems(fromDisk);
 			}
 		}
 
