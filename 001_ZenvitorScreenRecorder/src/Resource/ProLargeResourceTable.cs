@@ -194,6 +194,12 @@ namespace Zenvitor.ScreenRecorder.Resource
         { get { return ResourcePro.close_hover_x2; } }
         public System.Drawing.Image HeaderCloseBtnDown
         { get { return ResourcePro.close_down_x2; } }
+        public System.Drawing.Image HeaderMenuBtnNormal
+        { get { return ResourcePro.menu_normal_x2; } }
+        public System.Drawing.Image HeaderMenuBtnHover
+        { get { return ResourcePro.menu_hover_x2; } }
+        public System.Drawing.Image HeaderMenuBtnDown
+        { get { return ResourcePro.menu_down_x2; } }
         //common header close button of popup win
         public System.Drawing.Image HeaderPopupCloseBtnNormal
         { get { return ResourcePro.popup_close_normal_x2; } }
@@ -267,6 +273,10 @@ namespace Zenvitor.ScreenRecorder.Resource
         { get { return ResourcePro.help_x2; } }
         public System.Drawing.Image MainMenuHelpDown
         { get { return ResourcePro.help_x2; } }
+        public System.Drawing.Image MainMenuAppsNormal
+        { get { return ResourcePro.apps_x2; } }
+        public System.Drawing.Image MainMenuAppsHover
+        { get { return ResourcePro.apps_x2; } }
 
         //horizontal mute volume trackbar background
         public System.Drawing.Image HVolumeTrackbarBackground
@@ -503,6 +513,10 @@ namespace Zenvitor.ScreenRecorder.Resource
         { get { return ResourcePro.audio_x2; } }
         public System.Drawing.Image RecordAudioHover
         { get { return ResourcePro.audio_x2; } }
+        public System.Drawing.Image RecordiOSNormal
+        { get { return ResourcePro.ios_recorder_x2; } }
+        public System.Drawing.Image RecordiOSHover
+        { get { return ResourcePro.ios_recorder_x2; } }
 
         //tools menu
         public System.Drawing.Image RegisterNormal
@@ -621,6 +635,8 @@ namespace Zenvitor.ScreenRecorder.Resource
         public System.Drawing.Image MenuShowMainWin
         { get { return ResourcePro.bar_window_x2; } }
         public System.Drawing.Image MenuOptions
+        { get { return ResourcePro.bar_options_x2; } }
+        public System.Drawing.Image MenuSettings
         { get { return ResourcePro.bar_options_x2; } }
         public System.Drawing.Image MenuExit
         { get { return ResourcePro.bar_exit_x2; } }
@@ -767,6 +783,8 @@ namespace Zenvitor.ScreenRecorder.Resource
 
         public System.Drawing.Image Invalid
         { get { return ResourcePro.invalid_x2; } }
+        public System.Drawing.Image SoundNone
+        { get { return ResourcePro.sound_none_x2; } }
 
         /// <summary>
         /// These three are typed System.Drawing.Icon rather than Image, the type the WinForms

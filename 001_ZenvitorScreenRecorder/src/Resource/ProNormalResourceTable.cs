@@ -454,6 +454,21 @@ namespace Zenvitor.ScreenRecorder.Resource
 			get { return ResourcePro.close_down; }
 		}
 
+		public Image HeaderMenuBtnNormal
+		{
+			get { return ResourcePro.menu_normal; }
+		}
+
+		public Image HeaderMenuBtnHover
+		{
+			get { return ResourcePro.menu_hover; }
+		}
+
+		public Image HeaderMenuBtnDown
+		{
+			get { return ResourcePro.menu_down; }
+		}
+
 		public Image HeaderPopupCloseBtnNormal
 		{
 			get { return ResourcePro.popup_close_normal; }
@@ -601,6 +616,16 @@ namespace Zenvitor.ScreenRecorder.Resource
 		public Image MainMenuHelpDown
 		{
 			get { return ResourcePro.help; }
+		}
+
+		public Image MainMenuAppsNormal
+		{
+			get { return ResourcePro.apps; }
+		}
+
+		public Image MainMenuAppsHover
+		{
+			get { return ResourcePro.apps; }
 		}
 
 		public Image HVolumeTrackbarBackground
@@ -1053,6 +1078,16 @@ namespace Zenvitor.ScreenRecorder.Resource
 			get { return ResourcePro.audio; }
 		}
 
+		public Image RecordiOSNormal
+		{
+			get { return ResourcePro.ios_recorder; }
+		}
+
+		public Image RecordiOSHover
+		{
+			get { return ResourcePro.ios_recorder; }
+		}
+
 		public Image RegisterNormal
 		{
 			get { return ResourcePro.register; }
@@ -1298,6 +1333,11 @@ namespace Zenvitor.ScreenRecorder.Resource
 		}
 
 		public Image MenuOptions
+		{
+			get { return ResourcePro.bar_options; }
+		}
+
+		public Image MenuSettings
 		{
 			get { return ResourcePro.bar_options; }
 		}
@@ -1550,6 +1590,11 @@ namespace Zenvitor.ScreenRecorder.Resource
 		public Image Invalid
 		{
 			get { return ResourcePro.invalid; }
+		}
+
+		public Image SoundNone
+		{
+			get { return ResourcePro.sound_none; }
 		}
 
 		#endregion

@@ -3,12 +3,23 @@ using System.Drawing;
 namespace Zenvitor.ScreenRecorder.Resource
 {
     /// <summary>
-    /// Image store of the theme tables (Suite*ResourceTable). The original art is not in the
-    /// repository: every name gives a new blank, transparent placeholder bitmap.
+    /// Image store of the theme tables (Suite*ResourceTable, Pro*ResourceTable). The original art is
+    /// not in the repository: every name gives a new blank, transparent placeholder bitmap (the
+    /// icons one blank icon).
     /// </summary>
     internal static class ResourcePro
     {
         private static Bitmap Blank { get { return new Bitmap(16, 16); } }
+        private static Icon BlankIcon
+        {
+            get
+            {
+                using (var stream = typeof(ResourcePro).Assembly.GetManifestResourceStream("Zenvitor.ScreenRecorder.blank.ico"))
+                {
+                    return new Icon(stream);
+                }
+            }
+        }
 
         internal static Bitmap _checked { get { return Blank; } }
         internal static Bitmap _checked_x2 { get { return Blank; } }
@@ -172,6 +183,10 @@ namespace Zenvitor.ScreenRecorder.Resource
         internal static Bitmap invalid_x2 { get { return Blank; } }
         internal static Bitmap ios_recorder { get { return Blank; } }
         internal static Bitmap ios_recorder_x2 { get { return Blank; } }
+        internal static Bitmap logo128 { get { return Blank; } }
+        internal static Bitmap logo23 { get { return Blank; } }
+        internal static Bitmap logo23_x2 { get { return Blank; } }
+        internal static Bitmap logo256 { get { return Blank; } }
         internal static Bitmap max_down { get { return Blank; } }
         internal static Bitmap max_down_x2 { get { return Blank; } }
         internal static Bitmap max_hover { get { return Blank; } }
@@ -240,6 +255,8 @@ namespace Zenvitor.ScreenRecorder.Resource
         internal static Bitmap popup_min_normal_x2 { get { return Blank; } }
         internal static Bitmap print { get { return Blank; } }
         internal static Bitmap print_x2 { get { return Blank; } }
+        internal static Icon pro_paused { get { return BlankIcon; } }
+        internal static Icon pro_recording { get { return BlankIcon; } }
         internal static Bitmap record_countdown_0 { get { return Blank; } }
         internal static Bitmap record_countdown_0_x2 { get { return Blank; } }
         internal static Bitmap record_countdown_1 { get { return Blank; } }
@@ -268,6 +285,7 @@ namespace Zenvitor.ScreenRecorder.Resource
         internal static Bitmap restore_normal_x2 { get { return Blank; } }
         internal static Bitmap right_arrow { get { return Blank; } }
         internal static Bitmap right_arrow_x2 { get { return Blank; } }
+        internal static Icon screen_recorder_pro { get { return BlankIcon; } }
         internal static Bitmap screenshot { get { return Blank; } }
         internal static Bitmap screenshot_x2 { get { return Blank; } }
         internal static Bitmap sel_full_screen { get { return Blank; } }
