@@ -195,6 +195,13 @@ namespace Zenvitor.ScreenRecorder
 		/// </summary>
 		Image Checked { get; }
 
+		/// <summary>
+		/// Unchecked and checked images of the settings panels' check boxes.
+		/// </summary>
+		Image Options { get; }
+
+		Image OptionsDown { get; }
+
 		Image MainMenuRecordNormal { get; }
 
 		Image MainMenuRecordHover { get; }

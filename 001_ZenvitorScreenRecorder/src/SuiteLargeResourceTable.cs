@@ -497,6 +497,16 @@ namespace Zenvitor.ScreenRecorder
             get { return Resource.ResourcePro._checked_x2; }
         }
 
+        public Image Options
+        {
+            get { return Resource.ResourcePro.options_x2; }
+        }
+
+        public Image OptionsDown
+        {
+            get { return Resource.ResourcePro.options_down_x2; }
+        }
+
         public Image MainMenuRecordNormal
         {
             // Normal, hover and pressed return the same image for every main-menu button. Any

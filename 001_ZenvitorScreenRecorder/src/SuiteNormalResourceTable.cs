@@ -742,6 +742,16 @@ namespace Zenvitor.ScreenRecorder
         {
             get { return Resource.ResourcePro._checked; }
         }
+
+        public Image Options
+        {
+            get { return Resource.ResourcePro.options; }
+        }
+
+        public Image OptionsDown
+        {
+            get { return Resource.ResourcePro.options_down; }
+        }
         /// <summary>
         /// 主界面主菜单图标（正常状态）
         /// </summary>

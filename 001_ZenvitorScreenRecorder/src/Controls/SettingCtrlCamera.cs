@@ -133,7 +133,7 @@ namespace Zenvitor.ScreenRecorder.Controls
             this.btnSetCamera.Top = this.cboCamera.Top + (this.cboCamera.Height - this.btnSetCamera.Height) / 2;
             this.btnSetCamera.Left = this.cboCamera.Right + 26;
             this.btnSetCamera.ImageSize = DpiProcessor.GetScaledSize(new Size(20, 20));
-            this.btnSetCamera.SetImages(ResMgr.Table.OpentTheRecordingKing, ResMgr.Table.OpentTheRecordingKingHover, ResMgr.Table.OpentTheRecordingKingDown);
+            this.btnSetCamera.SetImages(ResMgr.Table.CameraOptionsNormal, ResMgr.Table.CameraOptionsHover, ResMgr.Table.CameraOptionsHover);
            
 
             // Height follows the last row plus 5 pixels, so it must come after the positions

@@ -125,7 +125,7 @@ namespace Zenvitor.ScreenRecorder.Controls
             this.chkShift.Checked = ((tempModifiers & Keys.Shift) > 0);
             this.chkAlt.Checked = ((tempModifiers & Keys.Alt) > 0);
 
-            Keys keyCode = HotkeyProcessor.GetKeyFromString(hotkeysList[index].Key);
+            Keys keyCode = HotkeyProcessor.GetHotkeyFromString(hotkeysList[index].Key);
             string keyName = keyCode.ToString().ToLower();
             // Matching is by name, ignoring case. If the key is not in the combo, the previous
             // combo selection stays.

@@ -218,6 +218,10 @@ namespace Zenvitor.ScreenRecorder.Resource
         //have checked
         public System.Drawing.Image Checked
         { get { return ResourcePro._checked_x2; } }
+        public System.Drawing.Image Options
+        { get { return ResourcePro.options_x2; } }
+        public System.Drawing.Image OptionsDown
+        { get { return ResourcePro.options_down_x2; } }
 
         //Main menu record
         public System.Drawing.Image MainMenuRecordNormal

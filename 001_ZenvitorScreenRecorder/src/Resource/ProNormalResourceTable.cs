@@ -508,6 +508,16 @@ namespace Zenvitor.ScreenRecorder.Resource
 			get { return ResourcePro._checked; }
 		}
 
+		public Image Options
+		{
+			get { return ResourcePro.options; }
+		}
+
+		public Image OptionsDown
+		{
+			get { return ResourcePro.options_down; }
+		}
+
 		/// <summary>
 		/// Normal, hover and down all return the same image. A distinct pressed or hovered look for
 		/// any main menu item needs its own resource here. The same applies to the audio input,

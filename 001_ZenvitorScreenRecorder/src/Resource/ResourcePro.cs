@@ -226,6 +226,8 @@ namespace Zenvitor.ScreenRecorder.Resource
         internal static Bitmap open_folder { get { return Blank; } }
         internal static Bitmap open_folder_x2 { get { return Blank; } }
         internal static Bitmap options { get { return Blank; } }
+        internal static Bitmap options_down { get { return Blank; } }
+        internal static Bitmap options_down_x2 { get { return Blank; } }
         internal static Bitmap options_deep_blue { get { return Blank; } }
         internal static Bitmap options_deep_blue_x2 { get { return Blank; } }
         internal static Bitmap options_light_blue { get { return Blank; } }
