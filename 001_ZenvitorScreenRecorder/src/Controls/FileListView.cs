@@ -2,7 +2,7 @@ using Zenvitor.CommUtilities.Forms;
 using Zenvitor.CommUtilities.Log;
 using Zenvitor.ScreenCaptureImage;
 using Zenvitor.ScreenRecorder.Channel;
-using Zenvitor.ScreenRecorder.RecCloud;
+using static Zenvitor.ScreenRecorder.RecCloud;
 using Zenvitor.ScreenRecorder.Recording;
 using Zenvitor.ScreenRecorder.RegistrationInfo;
 using GarbeNor.Processor;
@@ -415,7 +415,7 @@ namespace Zenvitor.ScreenRecorder.Controls
             // Starts from the saved "also delete from disk" choice. The choice is written back
             // only if the user confirms.
             bool check = AppConfig.RecDeleteFromDisk;
-            var ret = MessageBoxFormNew.Show(FindForm(), LangEx.Get("RecordDeleteTip"),
+            var ret = MessageBoxForm.Show(FindForm(), LangEx.Get("RecordDeleteTip"),
                 LangEx.Get("RecordDelete"), LangEx.Get("DeleteFromDisk"),
                 MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, true,
                 ref check);
