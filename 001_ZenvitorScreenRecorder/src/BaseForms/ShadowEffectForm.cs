@@ -11,8 +11,7 @@ namespace Zenvitor.ScreenRecorder.BaseForms
     {
         public ShadowEffectForm(Form owner)
         {
-            StartPosition = FormStartPosition.Manual;
-            Bounds = owner.Bounds;
+            // Clicks on the shadow belong to the windows below it.
             SetTransparent(true);
         }
 
