@@ -62,7 +62,7 @@ namespace Zenvitor.ScreenRecorder
         /// </summary>
         protected void UpdateSelfRecOptions()
         {
-            RecOptions.VideoCodec = AppConfig.RecVideoCodec;
+            RecOptions.VideoCodec = AppConfig.RecCompatibleMode ? CodecProcessor.GetPreferredCodec(AppConfig.OutputVideoFileFormat) : AppConfig.RecVideoCodec;
             RecOptions.Bitrate = AppConfig.RecVideoBitrate;
             RecOptions.FrameRate = AppConfig.RecVideoFrameRate;
             RecOptions.CompatibleMode = AppConfig.RecCompatibleMode;
