@@ -219,6 +219,41 @@ namespace ZenvitorTests
 		}
 
 		[Fact]
+		public void ExpiredTrialTakesNoScreenshot()
+		{
+			string trialFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScreenRecorder.trial");
+			string saved = File.Exists(trialFile) ? File.ReadAllText(trialFile) : null;
+			File.WriteAllText(trialFile, DateTime.Today.AddDays(-RegisterMgr.MaxTrialDays - 1).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
+			bool reminded = false, editorOpened = false;
+			Timer timer = new Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+				{
+					reminded |= form is Zenvitor.ScreenRecorder.Forms.TrialReminderForm;
+					editorOpened |= form is CaptureFormWithEdit;
+					form.DialogResult = DialogResult.Cancel;
+				}
+			};
+			try
+			{
+				RegisterMgr.Initialize();
+				timer.Start();
+				CaptureProcessor.ScreenCapture();
+			}
+			finally
+			{
+				timer.Dispose();
+				if (saved == null)
+					File.Delete(trialFile);
+				else
+					File.WriteAllText(trialFile, saved);
+			}
+			Assert.True(reminded);
+			Assert.False(editorOpened);
+		}
+
+		[Fact]
 		public void RegionPickerReturnsTheDraggedRectangle()
 		{
 			Rectangle region;
