@@ -75,6 +75,11 @@ namespace Zenvitor.ScreenRecorder
         /// </summary>
         public static bool AppExiting { get; set; }
 
+        /// <summary>
+        /// The webcam picked in the settings panel; compared by reference, so not stored.
+        /// </summary>
+        public static GarbeNor.Record.WebCamDevice SelectedWebcam { get; set; }
+
         public static string AppLanguage { get { return Get("App", ""); } set { Set("App", value); } }
         public static string AppType { get { return Get("App", ""); } }
         public static bool AppAutoRunWhenWindowsStart { get { return Get("App", false); } set { Set("App", value); } }
@@ -141,7 +146,7 @@ namespace Zenvitor.ScreenRecorder
         public static bool UploadYouTubeOpenWeb { get { return Get("Upload", true); } set { Set("Upload", value); } }
         public static bool UploadShowVideoInfo { get { return Get("Upload", true); } set { Set("Upload", value); } }
         public static bool UploadShowYoutubeAudioWarning { get { return Get("Upload", true); } set { Set("Upload", value); } }
-        public static bool UploadYoutubeAudio { get { return Get("Upload", false); } }
+        public static bool UploadYoutubeAudio { get { return Get("Upload", false); } set { Set("Upload", value); } }
 
         private static string Get(string section, string defaultValue, [CallerMemberName] string name = null) { return Ini.Get(section, name, defaultValue); }
         private static bool Get(string section, bool defaultValue, [CallerMemberName] string name = null) { return Ini.Get(section, name, defaultValue); }
