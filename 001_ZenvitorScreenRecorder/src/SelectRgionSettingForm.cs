@@ -5,7 +5,6 @@ using System.Drawing;
 using Zenvitor.ScreenRecorder.Controls;
 using Zenvitor.CommUtilities;
 using System.Drawing.Drawing2D;
-using Zenvitor.Win32.Helper;
 
 namespace Zenvitor.ScreenRecorder
 {
