@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using GarbeNor.Record;
 using Xunit;
@@ -143,6 +144,28 @@ namespace ZenvitorTests
 			Assert.True(done.WaitOne(10000));
 			Assert.StartsWith("EncoderFailed", error);
 			Assert.Equal(enumRecStatus.Stopped, Rec.Status);
+		}
+
+		[Fact]
+		public void MutedMicrophoneRecordsSilence()
+		{
+			var opt = Option(enumRecType.Audio, "m.wav");
+			opt.AudioInput = enumAudioInput.Microphone;
+			RecAudio.MuteSet(enumAudioDeviceType.Microphone, true, null);
+			try
+			{
+				Assert.True(Rec.Start(opt));
+				Thread.Sleep(1000);
+				Rec.Stop(false);
+				Assert.InRange(Duration(opt.OutputFile), 0.8, 1.3);
+			}
+			finally
+			{
+				RecAudio.MuteSet(enumAudioDeviceType.Microphone, false, null);
+			}
+			byte[] wav = File.ReadAllBytes(opt.OutputFile);
+			Assert.True(wav.Length > 44 + 40000);
+			Assert.All(wav.Skip(44), b => Assert.Equal(0, b));
 		}
 	}
 }

@@ -353,9 +353,10 @@ namespace GarbeNor.Record
 					stopType = type;
 					stopRequested = true;
 				}
+				// Bounded, so a handler waiting on the caller's thread cannot hang it for good.
 				if (Thread.CurrentThread != thread)
 				{
-					(waitProcessed ? completed : stopped).WaitOne();
+					(waitProcessed ? completed : stopped).WaitOne(15000);
 				}
 			}
 
