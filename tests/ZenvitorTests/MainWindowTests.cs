@@ -30,7 +30,7 @@ namespace ZenvitorTests
 			AppConfig.RecShowHotkeyReminder = AppConfig.RecShowCountdown = AppConfig.RecShowRecordingToolbar = AppConfig.RecShowBoundary = false;
 			RegisterMgr.Initialize();
 			RecordEnv.InitRecorder();
-			form = RecorderMainForm.Instance;
+			form = MainFormHost.Form;
 			grid = (DataGridView)form.Controls.Find("dgvFileList", true)[0];
 		}
 
@@ -41,11 +41,15 @@ namespace ZenvitorTests
 			Directory.Delete(dir, true);
 		}
 
+		private void OnUiThread(Action action)
+		{
+			form.Invoke(action);
+		}
+
 		private static void WaitFor(Func<bool> condition, int ms)
 		{
 			for (int waited = 0; !condition() && waited < ms; waited += 50)
 			{
-				Application.DoEvents();
 				Thread.Sleep(50);
 			}
 			Assert.True(condition());
@@ -55,7 +59,7 @@ namespace ZenvitorTests
 		{
 			string path = Path.Combine(dir, name);
 			File.WriteAllText(path, name);
-			form.UpdateFile(new RecordAVFile(path, "1 KB", "00:00:01") { CanOperate = true }, false);
+			OnUiThread(() => form.UpdateFile(new RecordAVFile(path, "1 KB", "00:00:01") { CanOperate = true }, false));
 			return path;
 		}
 
@@ -69,7 +73,9 @@ namespace ZenvitorTests
 		{
 			var menu = (ToolStrip)form.Controls.Find("mainMenu", true)[0];
 			Assert.Equal(Zenvitor.CommUtilities.Lang.Get("RecordRecord"), menu.Items["tsbtnStartRecord"].Text);
-			Assert.True(form.DoRecord(RecorderMainForm.QuickRecordType.Fullscreen));
+			bool started = false;
+			OnUiThread(() => started = form.DoRecord(RecorderMainForm.QuickRecordType.Fullscreen));
+			Assert.True(started);
 			Thread.Sleep(1500);
 			RecordProcessor.StopRecording();
 			WaitFor(() => grid.Rows.Count > 0 && SavedPaths().Length > 0, 20000);
@@ -84,18 +90,59 @@ namespace ZenvitorTests
 		{
 			int before = grid.Rows.Count;
 			string a = AddFile("a.mp4"), b = AddFile("b.mp4"), c = AddFile("c.mp4");
-			grid.ClearSelection();
-			grid.Rows[0].Selected = true;   // c
-			form.RemoveSelectedItems(false);
+			OnUiThread(() =>
+			{
+				grid.ClearSelection();
+				grid.Rows[0].Selected = true;   // c
+				form.RemoveSelectedItems(false);
+			});
 			Assert.True(File.Exists(c));
 			Assert.Equal(new[] { b, a }, SavedPaths());
-			grid.ClearSelection();
-			grid.Rows[1].Selected = true;   // a
-			form.RemoveSelectedItems(true);
+			OnUiThread(() =>
+			{
+				grid.ClearSelection();
+				grid.Rows[1].Selected = true;   // a
+				form.RemoveSelectedItems(true);
+			});
 			Assert.False(File.Exists(a));
 			Assert.True(File.Exists(b));
 			Assert.Equal(new[] { b }, SavedPaths());
 			Assert.Equal(before + 1, grid.Rows.Count);
+		}
+	}
+
+	/// <summary>
+	/// The main window lives on its own thread with a message loop, as in the program, so the
+	/// recording events it hands to its thread (Invoke) arrive whichever test thread records.
+	/// </summary>
+	internal static class MainFormHost
+	{
+		private static RecorderMainForm form;
+
+		public static RecorderMainForm Form
+		{
+			get
+			{
+				lock (typeof(MainFormHost))
+				{
+					if (form == null)
+					{
+						var ready = new ManualResetEvent(false);
+						var thread = new Thread(() =>
+						{
+							form = RecorderMainForm.Instance;
+							form.Handle.ToString();
+							ready.Set();
+							Application.Run();
+						});
+						thread.IsBackground = true;
+						thread.SetApartmentState(ApartmentState.STA);
+						thread.Start();
+						ready.WaitOne();
+					}
+					return form;
+				}
+			}
 		}
 	}
 }

@@ -53,7 +53,7 @@ namespace ZenvitorTests
 		[Fact]
 		public void OptionsReachTheSettingsOnOkAndNotOnCancel()
 		{
-			RecorderMainForm main = RecorderMainForm.Instance;
+			RecorderMainForm main = MainFormHost.Form;
 			AppConfig.AppExitConfirm = true;
 			AppConfig.HotkeyEnabled = true;
 			using (WhenShown<OptionsForm>(form =>
