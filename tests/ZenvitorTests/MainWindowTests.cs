@@ -76,7 +76,8 @@ namespace ZenvitorTests
 			bool started = false;
 			OnUiThread(() => started = form.DoRecord(RecorderMainForm.QuickRecordType.Fullscreen));
 			Assert.True(started);
-			Thread.Sleep(1500);
+			WaitFor(() => Rec.Status == enumRecStatus.Recording, 10000);
+			Thread.Sleep(1000);
 			RecordProcessor.StopRecording();
 			WaitFor(() => grid.Rows.Count > 0 && SavedPaths().Length > 0, 20000);
 			string path = SavedPaths()[0];
