@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -67,13 +68,18 @@ namespace ZenvitorTests
 				new HotkeyInfo("RecStart", "", "Ctrl+Shift+F9", () => pressed++),
 				new HotkeyInfo("Screenshot", "", "Ctrl+Shift+F9", () => pressed += 10),
 			};
+			// The main window of an earlier test may hold the hotkeys: start from none, as the program does.
+			HotkeyProcessor.UnRegisterHotkeys();
 			try
 			{
 				Assert.False(HotkeyProcessor.RegisterHotkeys(new IntPtr(1), keys));
 				Assert.True(keys[0].registeredOK);
 				Assert.False(keys[1].registeredOK);
 				Assert.Contains("Ctrl+Shift+F9", HotkeyProcessor.GetFailedKeyNames());
-				var message = Message.Create(new IntPtr(1), 0x0312, new IntPtr(1), IntPtr.Zero);
+				// Ids are never reused: the one registered key has the only id in the table.
+				var handlers = (System.Collections.IDictionary)typeof(HotkeyProcessor).GetField("keyHandlers", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+				int id = handlers.Keys.Cast<int>().Single();
+				var message = Message.Create(new IntPtr(1), 0x0312, new IntPtr(id), IntPtr.Zero);
 				Assert.True(HotkeyProcessor.HandleMessages(ref message));
 				Assert.Equal(1, pressed);
 			}

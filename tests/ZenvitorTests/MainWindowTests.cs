@@ -23,6 +23,8 @@ namespace ZenvitorTests
 		public MainWindowTests()
 		{
 			Directory.CreateDirectory(dir);
+			// The program's own settings file is set when AppConfig first loads: keep that one, not null.
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(AppConfig).TypeHandle);
 			savedIniPath = Ini.IniFilePath;
 			Ini.IniFilePath = Path.Combine(dir, "ScreenRecorder.ini");
 			savedList = File.Exists(listFile) ? File.ReadAllText(listFile) : null;

@@ -50,6 +50,24 @@ namespace ZenvitorTests
 			return new Rec.Option { RecordType = type, RecordRect = new Rectangle(10, 10, 320, 240), OutputFile = Path.Combine(dir, file), FrameRate = 10, TempDir = dir };
 		}
 
+		/// <summary>
+		/// Waits while the windows of this thread (the main window of an earlier test hears the
+		/// engine's events too) go on handling their messages; true once done is set.
+		/// </summary>
+		private bool Pump(int ms)
+		{
+			var watch = Stopwatch.StartNew();
+			while (watch.ElapsedMilliseconds < ms)
+			{
+				System.Windows.Forms.Application.DoEvents();
+				if (done.WaitOne(20))
+				{
+					return true;
+				}
+			}
+			return done.WaitOne(0);
+		}
+
 		private static string Probe(string file, string entries)
 		{
 			var p = Process.Start(new ProcessStartInfo("ffprobe", "-v error -show_entries " + entries + " -of csv=p=0 \"" + file + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
@@ -60,7 +78,7 @@ namespace ZenvitorTests
 
 		private double Duration(string file)
 		{
-			Assert.True(done.WaitOne(20000), "no completion");
+			Assert.True(Pump(20000), "no completion");
 			Assert.Null(error);
 			Assert.Equal(file, completed.FileName);
 			return double.Parse(Probe(file, "format=duration"), CultureInfo.InvariantCulture);
@@ -72,7 +90,7 @@ namespace ZenvitorTests
 			var opt = Option(enumRecType.Region, "a.mp4");
 			Assert.True(Rec.Start(opt));
 			Assert.False(Rec.Start(Option(enumRecType.Region, "b.mp4")));
-			Thread.Sleep(2000);
+			Pump(2000);
 			Rec.Stop(false);
 			Assert.Equal(enumRecStatus.Stopped, Rec.Status);
 			Assert.InRange(Duration(opt.OutputFile), 1.7, 2.4);
@@ -86,12 +104,12 @@ namespace ZenvitorTests
 			var opt = Option(enumRecType.Region, "p.avi");
 			opt.AudioInput = enumAudioInput.Microphone;
 			Assert.True(Rec.Start(opt));
-			Thread.Sleep(1000);
+			Pump(1000);
 			Rec.Pause();
 			Assert.Equal(enumRecStatus.Pasued, Rec.Status);
-			Thread.Sleep(1500);
+			Pump(1500);
 			Rec.Resume();
-			Thread.Sleep(1000);
+			Pump(1000);
 			Rec.Stop(true);
 			Assert.InRange(Duration(opt.OutputFile), 1.7, 2.4);
 			Assert.Equal("mjpeg\nmp3", Probe(opt.OutputFile, "stream=codec_name").Replace("\r", ""));
@@ -115,7 +133,7 @@ namespace ZenvitorTests
 			Assert.False(Rec.Start(opt));
 			opt.AudioInput = enumAudioInput.HostAudio_And_Microphone;
 			Assert.True(Rec.Start(opt));
-			Thread.Sleep(2000);
+			Pump(2000);
 			Rec.Stop(false);
 			Assert.InRange(Duration(opt.OutputFile), 1.7, 2.4);
 			Assert.Equal("mp3", Probe(opt.OutputFile, "stream=codec_name"));
@@ -128,7 +146,7 @@ namespace ZenvitorTests
 			opt.WebcamDevice = RecWebcam.WebCamDevices[0];
 			opt.WebcamDevice.ChangeResolution(0);
 			Assert.True(Rec.Start(opt));
-			Thread.Sleep(2000);
+			Pump(2000);
 			Rec.Stop(false);
 			Assert.InRange(Duration(opt.OutputFile), 1.7, 2.4);
 			Assert.Equal("wmv2,320,240", Probe(opt.OutputFile, "stream=codec_name,width,height"));
@@ -140,7 +158,7 @@ namespace ZenvitorTests
 			var opt = Option(enumRecType.Region, "e.mp4");
 			opt.VideoCodec = "WMV2";
 			Assert.True(Rec.Start(opt));
-			Assert.True(done.WaitOne(10000));
+			Assert.True(Pump(10000));
 			Assert.StartsWith("EncoderFailed", error);
 			Assert.Equal(enumRecStatus.Stopped, Rec.Status);
 		}

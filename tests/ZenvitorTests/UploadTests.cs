@@ -62,7 +62,7 @@ namespace ZenvitorTests
 		}
 
 		private readonly FtpServerFixture ftp;
-		private readonly string savedIni = Ini.IniFilePath;
+		private readonly string savedIni;
 		private readonly string work = Path.Combine(Path.GetTempPath(), "zenvitor-upload-" + Guid.NewGuid().ToString("N"));
 		private readonly string[] saved = { Credential.FTP.Server, Credential.FTP.Port, Credential.FTP.UserName, Credential.FTP.Password,
 			Credential.FTP.RemoteDir, Credential.YouTube.Server, Credential.YouTube.UserName, Credential.YouTube.Password };
@@ -70,6 +70,8 @@ namespace ZenvitorTests
 		public UploadTests(FtpServerFixture ftp)
 		{
 			this.ftp = ftp;
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(AppConfig).TypeHandle);
+			savedIni = Ini.IniFilePath;
 			Directory.CreateDirectory(work);
 			Ini.IniFilePath = Path.Combine(work, "ScreenRecorder.ini");
 			AppConfig.UploadFtpUrl = "127.0.0.1";
