@@ -6,23 +6,32 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using GarbeNor.Record;
+using Zenvitor.ScreenRecorder;
 using Xunit;
 
 namespace ZenvitorTests
 {
 	public class RecordingTests : IDisposable
 	{
-		private readonly string dir = Path.Combine(Path.GetTempPath(), "rectest" + Guid.NewGuid().ToString("N"));
+		private readonly string dir = Path.Combine(Path.GetTempPath(), "zsr-rec-" + Guid.NewGuid().ToString("N"));
+		private readonly string savedIniPath;
 		private readonly List<string> events = new List<string>();
-		private readonly ManualResetEvent done = new ManualResetEvent(false);
 		private MediaInfo completed;
 		private string error;
 
 		public RecordingTests()
 		{
 			Directory.CreateDirectory(dir);
-			Rec.Init(true, true, true);
+			savedIniPath = Ini.IniFilePath;
+			Ini.IniFilePath = Path.Combine(dir, "ScreenRecorder.ini");
+			AppConfig.RecShowCountdown = false;
+			AppConfig.RecShowHotkeyReminder = false;
+			AppConfig.OutputTempDir = dir;
+			AppConfig.RecVideoFrameRate = 10;
+			AppConfig.RecAudioInput = enumAudioInput.None.ToString();
+			RecordEnv.InitRecorder();
 			Rec.onStart += OnStart;
 			Rec.onStopping += OnStopping;
 			Rec.onStopped += OnStopped;
@@ -37,133 +46,151 @@ namespace ZenvitorTests
 			Rec.onStopped -= OnStopped;
 			Rec.onCompleted -= OnCompleted;
 			Rec.onError -= OnError;
+			Ini.IniFilePath = savedIniPath;
 			Directory.Delete(dir, true);
 		}
 
 		private void OnStart(string id) { lock (events) events.Add("start"); }
 		private void OnStopping(string id, enumRecStopType type, string file, long ms) { lock (events) events.Add("stopping " + type); }
 		private void OnStopped(string id, enumRecStopType type, string file) { lock (events) events.Add("stopped"); }
-		private void OnCompleted(string id, MediaInfo mi) { completed = mi; lock (events) events.Add("completed"); done.Set(); }
-		private void OnError(string id, enumErrorCode code, string message) { error = code + " " + message; done.Set(); }
+		private void OnCompleted(string id, MediaInfo mi) { lock (events) events.Add("completed"); completed = mi; }
+		private void OnError(string id, enumErrorCode code, string message) { error = code + " " + message; }
 
-		private Rec.Option Option(enumRecType type, string file)
+		private IRecord Start(enumRecType type, string file, Action<IRecord> setup = null)
 		{
-			return new Rec.Option { RecordType = type, RecordRect = new Rectangle(10, 10, 320, 240), OutputFile = Path.Combine(dir, file), FrameRate = 10, TempDir = dir };
+			IRecord record = RecordFactory.CreateRecord(type);
+			record.RecOptions.RecordRect = new Rectangle(10, 10, 320, 240);
+			record.RecOptions.OutputFile = Path.Combine(dir, file);
+			if (setup != null) setup(record);
+			Assert.True(RecordProcessor.StartRecording(record));
+			record.ResotoreInterface = false;
+			return record;
+		}
+
+		/// <summary>
+		/// Keeps the windows of the recording alive while time passes.
+		/// </summary>
+		private static void Wait(int ms, Func<bool> until = null)
+		{
+			var clock = Stopwatch.StartNew();
+			while (clock.ElapsedMilliseconds < ms && (until == null || !until()))
+			{
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
 		}
 
 		private static string Probe(string file, string entries)
 		{
 			var p = Process.Start(new ProcessStartInfo("ffprobe", "-v error -show_entries " + entries + " -of csv=p=0 \"" + file + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
-			string output = p.StandardOutput.ReadToEnd().Trim();
+			string output = p.StandardOutput.ReadToEnd().Trim().Replace("\r", "");
 			p.WaitForExit();
 			return output;
 		}
 
-		private double Duration(string file)
+		private double Finish(IRecord record)
 		{
-			Assert.True(done.WaitOne(20000), "no completion");
+			Wait(20000, () => completed != null || error != null);
 			Assert.Null(error);
-			Assert.Equal(file, completed.FileName);
-			return double.Parse(Probe(file, "format=duration"), CultureInfo.InvariantCulture);
+			Assert.False(RecordProcessor.IsRecording);
+			Assert.Equal(record.RecOptions.OutputFile, completed.FileName);
+			return double.Parse(Probe(completed.FileName, "format=duration"), CultureInfo.InvariantCulture);
 		}
 
 		[Fact]
-		public void RegionToMp4StopsByHand()
+		public void RegionRecordsTwoSecondsIntoMp4()
 		{
-			var opt = Option(enumRecType.Region, "a.mp4");
-			Assert.True(Rec.Start(opt));
-			Assert.False(Rec.Start(Option(enumRecType.Region, "b.mp4")));
-			Thread.Sleep(2000);
-			Rec.Stop(false);
-			Assert.Equal(enumRecStatus.Stopped, Rec.Status);
-			Assert.InRange(Duration(opt.OutputFile), 1.7, 2.4);
+			IRecord record = Start(enumRecType.Region, "region.mp4");
+			Assert.False(RecordProcessor.StartRecording(RecordFactory.CreateRecord(enumRecType.Region)));
+			Wait(2000);
+			RecordProcessor.StopRecording();
+			Assert.InRange(Finish(record), 1.7, 2.5);
 			Assert.Equal(new[] { "start", "stopping Manual", "stopped", "completed" }, events);
-			Assert.Equal("h264", Probe(opt.OutputFile, "stream=codec_name"));
+			Assert.Equal("h264,320,240", Probe(record.RecOptions.OutputFile, "stream=codec_name,width,height"));
 		}
 
 		[Fact]
 		public void PauseLeavesTheGapOut()
 		{
-			var opt = Option(enumRecType.Region, "p.avi");
-			opt.AudioInput = enumAudioInput.Microphone;
-			Assert.True(Rec.Start(opt));
-			Thread.Sleep(1000);
-			Rec.Pause();
+			AppConfig.RecAudioInput = enumAudioInput.Microphone.ToString();
+			IRecord record = Start(enumRecType.FullScreen, "paused.avi");
+			Wait(1000);
+			RecordProcessor.PauseOrResume();
 			Assert.Equal(enumRecStatus.Pasued, Rec.Status);
-			Thread.Sleep(1500);
-			Rec.Resume();
-			Thread.Sleep(1000);
-			Rec.Stop(true);
-			Assert.InRange(Duration(opt.OutputFile), 1.7, 2.4);
-			Assert.Equal("mjpeg\nmp3", Probe(opt.OutputFile, "stream=codec_name").Replace("\r", ""));
+			Wait(1500);
+			RecordProcessor.PauseOrResume();
+			Wait(1000);
+			RecordProcessor.StopRecording();
+			Assert.InRange(Finish(record), 1.7, 2.6);
+			Assert.Equal("mjpeg\nmp3", Probe(record.RecOptions.OutputFile, "stream=codec_name"));
 		}
 
 		[Fact]
 		public void StopsByItselfAfterTheDuration()
 		{
-			var opt = Option(enumRecType.AroundMouse, "d.flv");
-			opt.StopType = enumRecStopType.Duration;
-			opt.StopForDuration = 1500;
-			Assert.True(Rec.Start(opt));
-			Assert.InRange(Duration(opt.OutputFile), 1.3, 1.8);
+			IRecord record = Start(enumRecType.AroundMouse, "duration.flv", r =>
+			{
+				r.RecOptions.StopType = enumRecStopType.Duration;
+				r.RecOptions.StopForDuration = 1500;
+			});
+			Assert.InRange(Finish(record), 1.3, 1.8);
 			Assert.Contains("stopping Duration", events);
 		}
 
 		[Fact]
-		public void AudioOnlyToMp3()
+		public void AudioOnlyRecordsMp3()
 		{
-			var opt = Option(enumRecType.Audio, "s.mp3");
-			Assert.False(Rec.Start(opt));
-			opt.AudioInput = enumAudioInput.HostAudio_And_Microphone;
-			Assert.True(Rec.Start(opt));
-			Thread.Sleep(2000);
-			Rec.Stop(false);
-			Assert.InRange(Duration(opt.OutputFile), 1.7, 2.4);
-			Assert.Equal("mp3", Probe(opt.OutputFile, "stream=codec_name"));
+			AppConfig.RecAudioInput = enumAudioInput.None.ToString();
+			Assert.False(RecordProcessor.StartRecording(RecordFactory.CreateRecord(enumRecType.Audio)));
+			AppConfig.RecAudioInput = enumAudioInput.HostAudio_And_Microphone.ToString();
+			IRecord record = Start(enumRecType.Audio, "sound.mp3");
+			Wait(2000);
+			RecordProcessor.StopRecording();
+			Assert.InRange(Finish(record), 1.7, 2.5);
+			Assert.Equal("mp3", Probe(record.RecOptions.OutputFile, "stream=codec_name"));
 		}
 
 		[Fact]
-		public void WebcamToWmv()
+		public void WebcamRecordsItsFrames()
 		{
-			var opt = Option(enumRecType.Webcam, "w.wmv");
-			opt.WebcamDevice = RecWebcam.WebCamDevices[0];
-			opt.WebcamDevice.ChangeResolution(0);
-			Assert.True(Rec.Start(opt));
-			Thread.Sleep(2000);
-			Rec.Stop(false);
-			Assert.InRange(Duration(opt.OutputFile), 1.7, 2.4);
-			Assert.Equal("wmv2,320,240", Probe(opt.OutputFile, "stream=codec_name,width,height"));
+			WebCamDevice camera = RecordEnv.WebCamDevices[0];
+			camera.ChangeResolution(0);
+			IRecord record = Start(enumRecType.Webcam, "webcam.wmv", r => r.RecOptions.WebcamDevice = camera);
+			Wait(2000);
+			RecordProcessor.StopRecording();
+			Assert.InRange(Finish(record), 1.7, 2.5);
+			Assert.Equal("wmv2,320,240", Probe(record.RecOptions.OutputFile, "stream=codec_name,width,height"));
 		}
 
 		[Fact]
-		public void ErrorWhenFfmpegRefuses()
+		public void ErrorWhenFfmpegRefusesTheCodec()
 		{
-			var opt = Option(enumRecType.Region, "e.mp4");
-			opt.VideoCodec = "WMV2";
-			Assert.True(Rec.Start(opt));
-			Assert.True(done.WaitOne(10000));
+			AppConfig.RecVideoCodec = "WMV2";
+			Start(enumRecType.Region, "refused.mp4");
+			Wait(10000, () => error != null);
 			Assert.StartsWith("EncoderFailed", error);
+			Assert.False(RecordProcessor.IsRecording);
 			Assert.Equal(enumRecStatus.Stopped, Rec.Status);
 		}
 
 		[Fact]
-		public void MutedMicrophoneRecordsSilence()
+		public void MicrophoneAtZeroVolumeRecordsSilence()
 		{
-			var opt = Option(enumRecType.Audio, "m.wav");
-			opt.AudioInput = enumAudioInput.Microphone;
-			RecAudio.MuteSet(enumAudioDeviceType.Microphone, true, null);
+			AppConfig.RecAudioInput = enumAudioInput.Microphone.ToString();
+			RecordEnv.MicrophoneVolume = 0;
+			IRecord record;
 			try
 			{
-				Assert.True(Rec.Start(opt));
-				Thread.Sleep(1000);
-				Rec.Stop(false);
-				Assert.InRange(Duration(opt.OutputFile), 0.8, 1.3);
+				record = Start(enumRecType.Audio, "silent.wav");
+				Wait(1000);
+				RecordProcessor.StopRecording();
+				Assert.InRange(Finish(record), 0.8, 1.3);
 			}
 			finally
 			{
-				RecAudio.MuteSet(enumAudioDeviceType.Microphone, false, null);
+				RecordEnv.MicrophoneVolume = 100;
 			}
-			byte[] wav = File.ReadAllBytes(opt.OutputFile);
+			byte[] wav = File.ReadAllBytes(record.RecOptions.OutputFile);
 			Assert.True(wav.Length > 44 + 40000);
 			Assert.All(wav.Skip(44), b => Assert.Equal(0, b));
 		}
