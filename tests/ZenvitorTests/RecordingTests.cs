@@ -24,6 +24,8 @@ namespace ZenvitorTests
 		public RecordingTests()
 		{
 			Directory.CreateDirectory(dir);
+			// AppConfig names its file on first use; that name is the one to restore.
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(AppConfig).TypeHandle);
 			savedIniPath = Ini.IniFilePath;
 			Ini.IniFilePath = Path.Combine(dir, "ScreenRecorder.ini");
 			AppConfig.RecShowCountdown = false;
@@ -31,6 +33,7 @@ namespace ZenvitorTests
 			AppConfig.OutputTempDir = dir;
 			AppConfig.RecVideoFrameRate = 10;
 			AppConfig.RecAudioInput = enumAudioInput.None.ToString();
+			RegisterMgr.Initialize();
 			RecordEnv.InitRecorder();
 			Rec.onStart += OnStart;
 			Rec.onStopping += OnStopping;
