@@ -51,11 +51,13 @@ namespace Zenvitor.CommUtilities
             get { return Path.Combine(Path.GetDirectoryName(PluginExecFile), PluginName + ".version"); }
         }
 
-        private Uri SourceUri(string file)
+        private string SourceUri(string file)
         {
-            string source = PackageSource.EndsWith("/") ? PackageSource : PackageSource + "/";
-            Uri baseUri = Uri.IsWellFormedUriString(source, UriKind.Absolute) ? new Uri(source) : new Uri(Path.GetFullPath(source) + "/");
-            return new Uri(baseUri, Uri.EscapeDataString(dependencyComp) + "/" + Uri.EscapeDataString(file));
+            if (!Uri.IsWellFormedUriString(PackageSource, UriKind.Absolute))
+            {
+                return Path.Combine(Path.GetFullPath(PackageSource), dependencyComp, file);
+            }
+            return PackageSource.TrimEnd('/') + "/" + Uri.EscapeDataString(dependencyComp) + "/" + Uri.EscapeDataString(file);
         }
 
         private Version GetSourceVersion()
@@ -109,7 +111,7 @@ namespace Zenvitor.CommUtilities
                     {
                         return;
                     }
-                    client.DownloadFileAsync(SourceUri(PluginName + ".zip"), package);
+                    client.DownloadFileAsync(new Uri(SourceUri(PluginName + ".zip")), package);
                     done.WaitOne();
                 }
                 client = null;
