@@ -11,8 +11,11 @@ namespace Zenvitor.WinApi.Share { }
 namespace ZenvitorWinApi { }
 namespace Zenvitor.Net.Data { }
 namespace Zenvitor.ScreenCaptureImage.Formats { }
+namespace ScreenCaptureImage.Image.Process { }
 namespace Zenvitor.ScreenCaptureUploader.Upload { }
 namespace ScreenCaptureUploader { }
+namespace ScreenCaptureImage.Image.Process { }
+namespace GarbeNor.Processor { }
 namespace Zenvitor.ScreenRecorder.Core { }
 namespace Zenvitor.ScreenRecorder.Tools { }
 namespace Zenvitor.ScreenRecorder.Views { }
