@@ -7,10 +7,6 @@ using System.IO;
 using Zenvitor.ScreenRecorder;
 using Xunit;
 
-// The tests share one X display and one GDI+ (libgdiplus): windows of one test must not cover
-// another's screen capture, so the test classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace ZenvitorTests
 {
 	public class HostTests : IDisposable
