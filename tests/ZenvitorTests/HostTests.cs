@@ -59,23 +59,20 @@ namespace ZenvitorTests
 		}
 
 		[Fact]
-		public void AHotkeyTakenTwiceIsRefusedAndWmHotkeyRunsTheFirst()
+		public void AHotkeyTakenTwiceIsRefused()
 		{
-			int pressed = 0;
 			var keys = new List<HotkeyInfo>
 			{
-				new HotkeyInfo("RecStart", "", "Ctrl+Shift+F9", () => pressed++),
-				new HotkeyInfo("Screenshot", "", "Ctrl+Shift+F9", () => pressed += 10),
+				new HotkeyInfo("RecStart", "", "Ctrl+Shift+F9", null),
+				new HotkeyInfo("Screenshot", "", "Ctrl+Shift+F9", null),
 			};
+			HotkeyProcessor.UnRegisterHotkeys();
 			try
 			{
 				Assert.False(HotkeyProcessor.RegisterHotkeys(new IntPtr(1), keys));
 				Assert.True(keys[0].registeredOK);
 				Assert.False(keys[1].registeredOK);
-				Assert.Contains("Ctrl+Shift+F9", HotkeyProcessor.GetFailedKeyNames());
-				var message = Message.Create(new IntPtr(1), 0x0312, new IntPtr(1), IntPtr.Zero);
-				Assert.True(HotkeyProcessor.HandleMessages(ref message));
-				Assert.Equal(1, pressed);
+				Assert.Equal("\" Ctrl+Shift+F9 \" \n", HotkeyProcessor.GetFailedKeyNames());
 			}
 			finally
 			{

@@ -17,21 +17,26 @@ namespace ZenvitorTests
 		private readonly string source = Path.Combine(Path.GetTempPath(), "zsr-plugins-" + Guid.NewGuid().ToString("N"));
 		private readonly string savedSource = AppPlugin.PackageSource;
 		private readonly string trialFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScreenRecorder.trial");
-		private readonly bool trialExisted;
+		private readonly string savedTrial;
+		private readonly string savedIni = Ini.IniFilePath;
 
 		public PluginAndRegisterTests()
 		{
-			trialExisted = File.Exists(trialFile);
+			savedTrial = File.Exists(trialFile) ? File.ReadAllText(trialFile) : null;
+			Directory.CreateDirectory(source);
+			Ini.IniFilePath = Path.Combine(source, "ScreenRecorder.ini");
 			RegisterMgr.Initialize();
 		}
 
 		public void Dispose()
 		{
 			AppPlugin.PackageSource = savedSource;
-			if (Directory.Exists(source))
-				Directory.Delete(source, true);
-			if (!trialExisted)
+			Ini.IniFilePath = savedIni;
+			Directory.Delete(source, true);
+			if (savedTrial == null)
 				File.Delete(trialFile);
+			else
+				File.WriteAllText(trialFile, savedTrial);
 		}
 
 		// Closes each message box the code shows, keeping its text.
@@ -118,6 +123,18 @@ namespace ZenvitorTests
 			timer.Dispose();
 			Assert.Equal(new[] { Lang.Get("RegisterInvalidEmail").Replace("[#NewLine#]", "\n"), Lang.Get("RegisterInvalidLicense") }, shown);
 			Assert.False(RegisterMgr.IsRegistered);
+		}
+
+		[Fact]
+		public void TrialReminderShowsTheTrialDaysLeft()
+		{
+			LangProcessor.Initilize();
+			File.WriteAllText(trialFile, DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture));
+			using (var reminder = new Zenvitor.ScreenRecorder.Forms.TrialReminderForm())
+			{
+				var label = (RichTextBox)typeof(Zenvitor.ScreenRecorder.Forms.TrialReminderForm).GetField("lblRemid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(reminder);
+				Assert.Equal(Zenvitor.ScreenRecorderLanguage.Lang.regTrialDaysLeft.Replace("[#Days#]", "2"), label.Text);
+			}
 		}
 	}
 }
