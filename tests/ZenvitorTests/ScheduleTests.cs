@@ -2,17 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using GarbeNor;
 using Xunit;
 using Zenvitor.ScreenRecorder;
 
 namespace ZenvitorTests
 {
-	// Runs alone: the tests change XDG_CONFIG_HOME, which the whole process sees.
-	[CollectionDefinition("Schedule", DisableParallelization = true)]
-	public class ScheduleCollection { }
-
-	[Collection("Schedule")]
 	public class ScheduleTests : IDisposable
 	{
 		// TaskIO keeps its file under Application.UserAppDataPath, which Mono builds from
@@ -64,6 +64,101 @@ namespace ZenvitorTests
 			Assert.Equal(inTwoDays.AddHours(8), task.ActualStartTime);
 			Assert.False(task.IsStartTime(DateTime.Now));
 			Assert.True(task.IsStartTime(inTwoDays.AddHours(8)));
+		}
+
+		[Fact]
+		public void OverlapTellsAFreeStartAStartInsideAndAnOverlappingRun()
+		{
+			DateTime at = DateTime.Today.AddDays(4).AddHours(10);
+			var task = new ScheduledTask { Name = "Busy", StartTime = at, Duration = 600 };
+			Assert.True(ScheduleTaskProcessor.AddTask(task));
+			try
+			{
+				string name;
+				Assert.Equal(0, TaskOverlapChecker.IsOverlapped(at.AddMinutes(10), TimeSpan.FromMinutes(10), 1, false, new int[0], out name));
+				Assert.Equal(1, TaskOverlapChecker.IsOverlapped(at.AddMinutes(5), TimeSpan.FromMinutes(10), 1, false, new int[0], out name));
+				Assert.Equal("Busy", name);
+				Assert.Equal(2, TaskOverlapChecker.IsOverlapped(at.AddMinutes(-5), TimeSpan.FromMinutes(10), 1, false, new int[0], out name));
+				// Four 5-minute daily runs from 09:45 on the task's weekday reach into it; on other days they do not.
+				Assert.Equal(2, TaskOverlapChecker.IsOverlapped(at.AddMinutes(-15), TimeSpan.FromMinutes(5), 4, true, new[] { (int)at.DayOfWeek }, out name));
+				Assert.Equal(0, TaskOverlapChecker.IsOverlapped(at.AddMinutes(-15), TimeSpan.FromMinutes(5), 4, true, new[] { (int)at.AddDays(1).DayOfWeek }, out name));
+			}
+			finally
+			{
+				ScheduleTaskProcessor.RemoveTask("Busy");
+			}
+		}
+
+		[Fact]
+		public void LoadDropsOneShotTasksWhoseTimeHasPassed()
+		{
+			var past = new ScheduledTask { Name = "Past", StartTime = DateTime.Now.AddMinutes(-1) };
+			var dailyPast = new ScheduledTask { Name = "DailyPast", StartTime = DateTime.Now.AddMinutes(-1), Daily = true };
+			dailyPast.DaysOn.Add(1);
+			TaskIO.SaveTaskListToXml(new List<ScheduledTask> { past, dailyPast });
+			ScheduleTaskProcessor.LoadTasks();
+			try
+			{
+				Assert.Equal(new[] { "DailyPast" }, ScheduleTaskProcessor.TaskList.Select(t => t.Name));
+			}
+			finally
+			{
+				ScheduleTaskProcessor.RemoveTask("DailyPast");
+			}
+		}
+
+		[Fact]
+		public void OneShotTaskDueNowRecordsForItsDurationAndEndsStopped()
+		{
+			// Tasks start on the UI thread's timer, whose context Application.Run installs.
+			SynchronizationContext savedContext = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			string savedIniPath = Ini.IniFilePath;
+			Ini.IniFilePath = Path.Combine(configHome, "ScreenRecorder.ini");
+			AppConfig.OutputAutoSaveDir = configHome;
+			RegisterMgr.Initialize();
+			RecordEnv.InitRecorder();
+			Assert.NotNull(RecorderMainForm.Instance);
+			ScheduleTaskProcessor.Initialize();
+			var task = new ScheduledTask { Name = "Due", StartTime = DateTime.Now.AddSeconds(1), Duration = 1, Action = ScheduledTask.TaskAction.CustomArea, Region = new Rectangle(10, 10, 320, 240), RepeatEnabled = true, RepeatStopCount = 2 };
+			try
+			{
+				Assert.True(ScheduleTaskProcessor.AddTask(task));
+				WaitFor(() => task.Status == ScheduledTask.TaskStatus.Running, 5000);
+				WaitFor(() => task.Status == ScheduledTask.TaskStatus.Stopped, 30000);
+				// Two runs one after the other, each stopped by the engine after the task's duration.
+				WaitFor(() => Directory.GetFiles(configHome, "Due_*.*").Length == 2 && RecordProcessor.CurRecord == null && !RecordProcessor.IsRecording, 20000);
+				foreach (string file in Directory.GetFiles(configHome, "Due_*.*"))
+				{
+					WaitFor(() => Probe(file) > 0, 20000);
+					Assert.InRange(Probe(file), 0.7, 1.5);
+				}
+			}
+			finally
+			{
+				ScheduleTaskProcessor.RemoveTask("Due");
+				Ini.IniFilePath = savedIniPath;
+				SynchronizationContext.SetSynchronizationContext(savedContext);
+			}
+		}
+
+		private static void WaitFor(Func<bool> condition, int ms)
+		{
+			for (int waited = 0; !condition() && waited < ms; waited += 50)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+			Assert.True(condition());
+		}
+
+		private static double Probe(string file)
+		{
+			var p = Process.Start(new ProcessStartInfo("ffprobe", "-v error -show_entries format=duration -of csv=p=0 \"" + file + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+			string output = p.StandardOutput.ReadToEnd().Trim();
+			p.WaitForExit();
+			double seconds;
+			return double.TryParse(output, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds) ? seconds : 0;
 		}
 	}
 }
