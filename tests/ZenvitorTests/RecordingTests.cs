@@ -103,11 +103,13 @@ namespace ZenvitorTests
 		[Fact]
 		public void RegionRecordsTwoSecondsIntoMp4()
 		{
-			IRecord record = Start(enumRecType.Region, "region.mp4");
+			// The program names its folders Windows-style; the file still lands in the folder.
+			IRecord record = Start(enumRecType.Region, "region.mp4", r => r.RecOptions.OutputFile = dir + "\\region.mp4");
 			Assert.False(RecordProcessor.StartRecording(RecordFactory.CreateRecord(enumRecType.Region)));
 			Wait(2000);
 			RecordProcessor.StopRecording();
 			Assert.InRange(Finish(record), 1.7, 2.5);
+			Assert.True(File.Exists(Path.Combine(dir, "region.mp4")));
 			Assert.Equal(new[] { "start", "stopping Manual", "stopped", "completed" }, events);
 			Assert.Equal("h264,320,240", Probe(record.RecOptions.OutputFile, "stream=codec_name,width,height"));
 		}

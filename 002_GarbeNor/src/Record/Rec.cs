@@ -240,7 +240,8 @@ namespace GarbeNor.Record
 			public Session(Option opt)
 			{
 				this.opt = opt;
-				outputFile = opt.OutputFile;
+				// ffmpeg gets these paths as they are: the program's Windows-style separators become the host's.
+				outputFile = opt.OutputFile?.Replace('\\', Path.DirectorySeparatorChar);
 				if (string.IsNullOrEmpty(outputFile))
 				{
 					throw new ArgumentException("No output file.");
@@ -263,7 +264,7 @@ namespace GarbeNor.Record
 				sampleRate = RecAudio.SampleRate(opt.AudioQuality);
 				channels = RecAudio.Channels(opt.AudioQuality);
 
-				string tempDir = string.IsNullOrEmpty(opt.TempDir) ? Path.Combine(Path.GetTempPath(), "GarbeNor") : opt.TempDir;
+				string tempDir = string.IsNullOrEmpty(opt.TempDir) ? Path.Combine(Path.GetTempPath(), "GarbeNor") : opt.TempDir.Replace('\\', Path.DirectorySeparatorChar);
 				Directory.CreateDirectory(tempDir);
 				Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(outputFile)));
 				tempVideo = Path.Combine(tempDir, id + "." + format);
