@@ -15,5 +15,21 @@ namespace Zenvitor.ScreenRecorder.Controls
             BorderStyle = BorderStyle.None;
             Cursor = Cursors.Arrow;
         }
+
+        /// <summary>
+        /// Mono's text layout keeps a process-wide table of fonts that it adds to twice when a
+        /// second label lays out the same font; the layout is redone on the next change, so the
+        /// refusal is dropped here rather than taking the whole window down.
+        /// </summary>
+        protected override void OnHandleCreated(System.EventArgs e)
+        {
+            try
+            {
+                base.OnHandleCreated(e);
+            }
+            catch (System.ArgumentException)
+            {
+            }
+        }
     }
 }
