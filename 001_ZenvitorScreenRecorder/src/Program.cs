@@ -12,6 +12,7 @@ namespace Zenvitor.ScreenRecorder
 		[STAThread]
 		static void Main(string[] args)
 		{
+			log4net.GlobalContext.Properties["LogDir"] = AppConfig.UserAppDataPath;
 			log4net.Config.XmlConfigurator.Configure();
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
