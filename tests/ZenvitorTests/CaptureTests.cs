@@ -43,9 +43,10 @@ namespace ZenvitorTests
 		}
 
 		/// <summary>
-		/// Runs action on the first open form of type T once a modal loop shows it.
+		/// Runs action on the first open form of type T once a modal loop shows it (the options
+		/// tests drive their dialogs with it too).
 		/// </summary>
-		private static Timer WhenShown<T>(Action<T> action) where T : Form
+		internal static Timer WhenShown<T>(Action<T> action) where T : Form
 		{
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += (s, e) =>

@@ -33,32 +33,13 @@ namespace ZenvitorTests
 			return (T)form.Controls.Find(name, true)[0];
 		}
 
-		/// <summary>
-		/// Runs action on the first visible form of type T once a modal loop shows it.
-		/// </summary>
-		private static Timer WhenShown<T>(Action<T> action) where T : Form
-		{
-			var timer = new Timer { Interval = 100 };
-			timer.Tick += (s, e) =>
-			{
-				T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-				if (form != null)
-				{
-					timer.Stop();
-					action(form);
-				}
-			};
-			timer.Start();
-			return timer;
-		}
-
 		[Fact]
 		public void OptionsReachTheSettingsOnOkAndNotOnCancel()
 		{
 			RecorderMainForm main = MainFormHost.Form;
 			AppConfig.AppExitConfirm = true;
 			AppConfig.HotkeyEnabled = true;
-			using (WhenShown<OptionsForm>(form =>
+			using (CaptureTests.WhenShown<OptionsForm>(form =>
 			{
 				Find<CheckBox>(form, "chkConfirmWhenExit").Checked = false;
 				Find<ListBox>(form, "lsboxHotkeys").SelectedIndex = 1;
@@ -78,7 +59,7 @@ namespace ZenvitorTests
 			// The edited hotkey was registered again: the combination is taken now.
 			Assert.False(User32.RegisterHotKey(IntPtr.Zero, 9999, 0x0002, (uint)Keys.F9));
 
-			using (WhenShown<OptionsForm>(form =>
+			using (CaptureTests.WhenShown<OptionsForm>(form =>
 			{
 				Find<CheckBox>(form, "chkConfirmWhenExit").Checked = true;
 				Find<Button>(form, "btnOptCancel").PerformClick();
@@ -93,8 +74,8 @@ namespace ZenvitorTests
 		public void ResetTurnsEveryWarningBackOn()
 		{
 			AppConfig.AppExitConfirm = AppConfig.RecShowHotkeyReminder = AppConfig.UploadShowVideoInfo = false;
-			using (WhenShown<MessageBoxForm>(box => box.DialogResult = DialogResult.OK))
-			using (WhenShown<OptionsForm>(form =>
+			using (CaptureTests.WhenShown<MessageBoxForm>(box => box.DialogResult = DialogResult.OK))
+			using (CaptureTests.WhenShown<OptionsForm>(form =>
 			{
 				Find<Button>(form, "btnResetDialog").PerformClick();
 				Find<Button>(form, "btnOptCancel").PerformClick();
