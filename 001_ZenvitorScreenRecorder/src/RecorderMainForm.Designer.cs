@@ -207,6 +207,15 @@ namespace Zenvitor.ScreenRecorder
 			};
 			RecordProcessor.StartingRec += this.OnRecordProcessorStartingRec;
 			this.BindUploadEvents();
+			// A click on the status cell of a row that is uploading stops the upload.
+			this.dgvFileList.CellClick += delegate(object sender, DataGridViewCellEventArgs e)
+			{
+				DataGridViewStatusCell cell = e.RowIndex < 0 || e.ColumnIndex < 0 ? null : this.dgvFileList[e.ColumnIndex, e.RowIndex] as DataGridViewStatusCell;
+				if (cell != null && cell.Status == DataGridViewStatus.Processing)
+				{
+					this.OnStatusCellOperStopClick(cell, e);
+				}
+			};
 			ScheduleTaskProcessor.AttacthObserver(this);
 			AppConfig.RegisterPropertyChangedHanler(new PropertyChangedEventHandler(this.OnConfigChanged));
 			this.LoadLastRecord();

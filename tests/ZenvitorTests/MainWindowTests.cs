@@ -112,6 +112,20 @@ namespace ZenvitorTests
 			Assert.Equal(new[] { b }, SavedPaths());
 			Assert.Equal(before + 1, grid.Rows.Count);
 		}
+
+		[Fact]
+		public void ClickOnAnUploadingStatusCellStopsIt()
+		{
+			AddFile("up.mp4");
+			OnUiThread(() =>
+			{
+				var cell = grid.Rows[0].Cells.OfType<Zenvitor.ScreenRecorder.Controls.DataGridViewStatusCell>().Single();
+				cell.Status = Zenvitor.ScreenRecorder.Controls.DataGridViewStatus.Processing;
+				typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(grid, new object[] { new DataGridViewCellEventArgs(cell.ColumnIndex, 0) });
+				Assert.Equal(Zenvitor.ScreenRecorder.Controls.DataGridViewStatus.None, cell.Status);
+			});
+		}
 	}
 
 	/// <summary>
