@@ -4,28 +4,16 @@ namespace Zenvitor.ScreenRecorder
 {
     /// <summary>
     /// Logo and icon store of the suite edition. The original art is not in the repository: the
-    /// logos are blank, transparent placeholder bitmaps and the icons one blank icon.
+    /// logos and icons are the blank placeholders of ResourcePro.
     /// </summary>
     internal static class ResourceSuite
     {
-        private static Bitmap Blank { get { return new Bitmap(16, 16); } }
-        private static Icon BlankIcon
-        {
-            get
-            {
-                using (var stream = typeof(ResourceSuite).Assembly.GetManifestResourceStream("Zenvitor.ScreenRecorder.blank.ico"))
-                {
-                    return new Icon(stream);
-                }
-            }
-        }
-
-        internal static Bitmap logo23 { get { return Blank; } }
-        internal static Bitmap logo23_x2 { get { return Blank; } }
-        internal static Bitmap logo128 { get { return Blank; } }
-        internal static Bitmap logo256 { get { return Blank; } }
-        internal static Icon screen_recording_suite { get { return BlankIcon; } }
-        internal static Icon suite_recording { get { return BlankIcon; } }
-        internal static Icon suite_paused { get { return BlankIcon; } }
+        internal static Bitmap logo23 { get { return Resource.ResourcePro.Blank; } }
+        internal static Bitmap logo23_x2 { get { return Resource.ResourcePro.Blank; } }
+        internal static Bitmap logo128 { get { return Resource.ResourcePro.Blank; } }
+        internal static Bitmap logo256 { get { return Resource.ResourcePro.Blank; } }
+        internal static Icon screen_recording_suite { get { return Resource.ResourcePro.BlankIcon; } }
+        internal static Icon suite_recording { get { return Resource.ResourcePro.BlankIcon; } }
+        internal static Icon suite_paused { get { return Resource.ResourcePro.BlankIcon; } }
     }
 }

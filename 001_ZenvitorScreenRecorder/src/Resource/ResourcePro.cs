@@ -9,8 +9,8 @@ namespace Zenvitor.ScreenRecorder.Resource
     /// </summary>
     internal static class ResourcePro
     {
-        private static Bitmap Blank { get { return new Bitmap(16, 16); } }
-        private static Icon BlankIcon
+        internal static Bitmap Blank { get { return new Bitmap(16, 16); } }
+        internal static Icon BlankIcon
         {
             get
             {
