@@ -53,7 +53,8 @@ namespace Zenvitor.ScreenRecorder
                 }
                 else if(Directory.Exists(dirPath))
                 {
-                    Process.Start("explorer.exe", String.Format("\"{0}\"", dirPath));
+                    // A closing backslash would escape the closing quote.
+                    Process.Start("explorer.exe", String.Format("\"{0}\"", dirPath.TrimEnd('\\')));
                 }
             }
             catch (Exception ex)

@@ -15,7 +15,7 @@ namespace GarbeNor
 		public static void OpenURL(string url)
 		{
 			try {
-				Process.Start(url);
+				Start(url);
 			} catch (Exception ex) {
 			}
 		}
@@ -23,7 +23,7 @@ namespace GarbeNor
 		public static void OpenFile(string FullName)
 		{
 			try {
-				Process.Start(FullName);
+				Start(FullName);
 			} catch (Exception ex) {
 			}
 		}
@@ -34,9 +34,17 @@ namespace GarbeNor
 			try {
 				if (!Directory.Exists(path))
 					Directory.CreateDirectory(path);
-				Process.Start(path);
+				Start(path);
 			} catch (Exception ex) {
 			}
+		}
+		// Mono cannot shell-execute a target: off Windows the desktop's opener gets it as its argument.
+		private static void Start(string target)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				Process.Start("xdg-open", "\"" + target.Replace('\\', '/') + "\"");
+			else
+				Process.Start(target);
 		}
 		//浏览并选择本地文件
 		public static void BrowseAndSeletedFile(string file)

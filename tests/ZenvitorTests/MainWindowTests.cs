@@ -114,6 +114,23 @@ namespace ZenvitorTests
 		}
 
 		[Fact]
+		public void PlayHandsTheSelectedRowsFileToTheOpener()
+		{
+			string log = Path.Combine(dir, "shell.log");
+			Environment.SetEnvironmentVariable("ZENVITOR_SHELL_LOG", log);
+			string path = AddFile("play.mp4");
+			AddFile("other.mp4");
+			OnUiThread(() =>
+			{
+				grid.ClearSelection();
+				grid.Rows[1].Selected = true;   // play.mp4
+				typeof(RecorderMainForm).GetMethod("PlaySelectedItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null);
+			});
+			WaitFor(() => File.Exists(log), 5000);
+			Assert.Equal("xdg-open " + path.Replace('\\', '/'), File.ReadAllText(log).Trim());
+		}
+
+		[Fact]
 		public void ClickOnAnUploadingStatusCellStopsIt()
 		{
 			AddFile("up.mp4");
