@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 
@@ -20,6 +21,9 @@ namespace GarbeNor
 			}
 		}
 
+		// Under Mono a named mutex is seen by its own process only; a lock on a file is seen by all.
+		private static FileStream _Lock = null;
+
 		//创建互斥体
 		public static bool CreateMutex()
 		{
@@ -28,6 +32,12 @@ namespace GarbeNor
 				// Mutex name is the entry assembly's full name; created is false when another
 				// process already holds it, or when construction throws.
 				Mutex = new Mutex(true, Assembly.GetEntryAssembly().FullName, out created);
+				if (created && Environment.OSVersion.Platform == PlatformID.Unix) {
+					created = false;
+					_Lock = new FileStream(Path.Combine(Path.GetTempPath(), Assembly.GetEntryAssembly().FullName), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+					_Lock.Lock(0, 1);
+					created = true;
+				}
 			} catch (Exception ex) {
 			}
 
@@ -39,6 +49,8 @@ namespace GarbeNor
 			try {
 				if ((Mutex != null))
 					Mutex.Close();
+				if ((_Lock != null))
+					_Lock.Close();
 			} catch (Exception ex) {
 			}
 		}

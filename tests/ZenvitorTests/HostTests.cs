@@ -92,6 +92,28 @@ namespace ZenvitorTests
 		}
 
 		[Fact]
+		public void ASecondStartReturnsAtOnceWhileTheFirstRuns()
+		{
+			var start = new System.Diagnostics.ProcessStartInfo("mono", "ZenvitorScreenRecorder.exe") { UseShellExecute = false, WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory };
+			using (var first = System.Diagnostics.Process.Start(start))
+			{
+				try
+				{
+					System.Threading.Thread.Sleep(5000);
+					using (var second = System.Diagnostics.Process.Start(start))
+					{
+						Assert.True(second.WaitForExit(10000));
+					}
+					Assert.False(first.HasExited);
+				}
+				finally
+				{
+					first.Kill();
+				}
+			}
+		}
+
+		[Fact]
 		public void ScreenCaptorCapturesTheRegionItIsGiven()
 		{
 			using (var form = new Form { FormBorderStyle = FormBorderStyle.None, BackColor = Color.Lime, StartPosition = FormStartPosition.Manual,
