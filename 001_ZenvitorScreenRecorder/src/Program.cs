@@ -23,6 +23,8 @@ namespace Zenvitor.ScreenRecorder
 			LangProcessor.Initilize();
 			RegisterMgr.Initialize();
 			RecordEnv.InitRecorder();
+			// The YouTube uploads go to its stand-in on this machine (stubs/YouTubeStandIn.cs).
+			Zenvitor.Net.Upload.YouTubeStandIn.TryStart(Zenvitor.Net.Upload.Credential.YouTube.Server, System.IO.Path.Combine(AppConfig.UserAppDataPath, "YouTube"));
 			RecorderMainForm form = RecorderMainForm.Instance;
 			ScheduleTaskProcessor.Initialize();
 			Application.Run(form);
