@@ -258,12 +258,37 @@ namespace ZenvitorTests
 		public void RegionPickerReturnsTheDraggedRectangle()
 		{
 			Rectangle region;
-			using (WhenShown<CaptureFormSelRegion>(form => Drag(AllControls(form).OfType<CaptureSurface>().First(), 10, 20, 111, 71)))
+			using (WhenShown<CaptureFormSelRegion>(form =>
+			{
+				Drag(AllControls(form).OfType<CaptureSurface>().First(), 10, 20, 111, 71);
+				form.OwnedForms.OfType<SelectRgionSettingForm>().Single().AcceptButton.PerformClick();
+			}))
 			{
 				region = CaptureRegionProcessor.SelectScreenRegion(null, true);
 			}
 			Rectangle origin = ScreenProcessor.GetAllScreenBounds();
 			Assert.Equal(new Rectangle(origin.X + 10, origin.Y + 20, 100, 50), region);
+		}
+
+		[Fact]
+		public void RegionPickerEndsWithThePresetPickedInItsPopup()
+		{
+			Rectangle region, canvas = Rectangle.Empty;
+			using (WhenShown<CaptureFormSelRegion>(form =>
+			{
+				CaptureSurface surf = AllControls(form).OfType<CaptureSurface>().First();
+				Drag(surf, 400, 300, 501, 351);
+				Form popup = form.OwnedForms.OfType<SelectRgionSettingForm>().Single();
+				AllControls(popup).OfType<ComboBox>().Single().SelectedItem = "320x240";
+				canvas = surf.CanvasRectangle;
+				popup.AcceptButton.PerformClick();
+			}))
+			{
+				region = CaptureRegionProcessor.SelectScreenRegion(null, true);
+			}
+			Rectangle origin = ScreenProcessor.GetAllScreenBounds();
+			Assert.Equal(new Rectangle(origin.X + 290, origin.Y + 205, 320, 240), region);
+			Assert.Equal(new Rectangle(290, 205, 320, 240), canvas);
 		}
 	}
 }
