@@ -168,6 +168,7 @@ namespace Zenvitor.ScreenRecorder
 				this.SafeInvokeCallback(delegate()
 				{
 					this.SetStartButtonStyle(StartButtonStyle.Stop);
+					this.tsbtnStartRecord.Enabled = true;
 					this.tsmiNiStartRec.Text = Lang.Get("RecordPause");
 					this.tsmiNiStopRec.Enabled = this.tsmiNiShowRecToolbar.Enabled = true;
 					this.StartNotifyIconTimer();

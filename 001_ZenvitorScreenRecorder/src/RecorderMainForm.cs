@@ -272,7 +272,7 @@ namespace Zenvitor.ScreenRecorder
 		/// <summary>
 		/// Returns true only when StartRecording succeeded. The start button is disabled before the
 		/// attempt so it cannot be clicked twice, and it is re-enabled on failure. A successful
-		/// start is re-enabled later by OnRecStopped or OnRecCompleted.
+		/// start re-enables it as Stop once the recording runs (Rec.onStart).
 		/// </summary>
 		private bool DoRecord(IRecord record)
 		{
@@ -471,7 +471,7 @@ namespace Zenvitor.ScreenRecorder
 				}
 				else
 				{
-					bool flag4 = this.dgvFileList[e.ColumnIndex, e.RowIndex].Value == null;
+					bool flag4 = string.IsNullOrEmpty(this.dgvFileList[e.ColumnIndex, e.RowIndex].Value as string);
 					if (flag4)
 					{
 						this.dgvFileList[e.ColumnIndex, e.RowIndex].Value = fileName;

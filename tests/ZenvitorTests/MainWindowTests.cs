@@ -80,7 +80,8 @@ namespace ZenvitorTests
 			Assert.True(started);
 			WaitFor(() => Rec.Status == enumRecStatus.Recording, 10000);
 			Thread.Sleep(1000);
-			RecordProcessor.StopRecording();
+			// The Record button has turned into Stop.
+			OnUiThread(() => ((ToolStripSplitButton)menu.Items["tsbtnStartRecord"]).PerformButtonClick());
 			WaitFor(() => grid.Rows.Count > 0 && SavedPaths().Length > 0, 20000);
 			string path = SavedPaths()[0];
 			Assert.StartsWith(dir, path);
@@ -111,6 +112,22 @@ namespace ZenvitorTests
 			Assert.True(File.Exists(b));
 			Assert.Equal(new[] { b }, SavedPaths());
 			Assert.Equal(before + 1, grid.Rows.Count);
+		}
+
+		[Fact]
+		public void RenameToAnEmptyNameKeepsTheOldName()
+		{
+			string path = AddFile("keep.mp4");
+			OnUiThread(() =>
+			{
+				grid.ClearSelection();
+				grid.Rows[0].Selected = true;
+				grid.ContextMenuStrip.Items["ctmiRename"].PerformClick();
+				grid.EditingControl.Text = "";
+				grid.EndEdit();
+			});
+			Assert.True(File.Exists(path));
+			Assert.Equal("keep.mp4", grid.Rows[0].Cells[0].Value);
 		}
 
 		[Fact]
