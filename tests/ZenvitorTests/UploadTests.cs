@@ -193,15 +193,30 @@ namespace ZenvitorTests
 		[Fact]
 		public void StopCancelsAnUpload()
 		{
-			string path = MakeFile("long.mp4", 8 * 1024 * 1024);
-			var reports = Upload(SupportedWebsite.FTP, path, null, (u, e) =>
+			string path = MakeFile("long.mp4", 32 * 1024 * 1024);
+			// The program stops from its UI thread while the upload writes, where a throw would end it.
+			// Where the stop lands is up to the threads, so three uploads are stopped.
+			for (int i = 0; i < 3; i++)
 			{
-				if (e.Status == UploadStatus.Uploading) u.Stop();
-			});
-			UploadProgress last = reports.Last();
-			Assert.Equal(UploadStatus.Failed, last.Status);
-			Assert.Equal(ErrCode.Stopped, last.ErrorCode);
-			Assert.True(reports.Count(r => r.Status == UploadStatus.Uploading) < 3);
+				Uploader uploading = null;
+				Exception stopError = null;
+				var stopper = new Thread(() =>
+				{
+					SpinWait.SpinUntil(() => Volatile.Read(ref uploading) != null);
+					stopError = Record.Exception(() => uploading.Stop());
+				});
+				stopper.Start();
+				var reports = Upload(SupportedWebsite.FTP, path, null, (u, e) =>
+				{
+					if (e.Status == UploadStatus.Uploading) Volatile.Write(ref uploading, u);
+				});
+				stopper.Join();
+				Assert.Null(stopError);
+				UploadProgress last = reports.Last();
+				Assert.Equal(UploadStatus.Failed, last.Status);
+				Assert.Equal(ErrCode.Stopped, last.ErrorCode);
+				Assert.True(reports.Count(r => r.Status == UploadStatus.Uploading) < 50);
+			}
 		}
 
 		private static IEnumerable<System.Windows.Forms.Control> Descendants(System.Windows.Forms.Control c)

@@ -38,7 +38,8 @@ namespace Zenvitor.Net.Upload
             WebRequest r = request;
             if (r != null)
             {
-                r.Abort();
+                // Under Mono FtpWebRequest.Abort throws mid-transfer; the send loop stops on the flag.
+                try { r.Abort(); } catch (WebException) { }
             }
         }
 
