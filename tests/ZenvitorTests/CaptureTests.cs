@@ -154,6 +154,7 @@ namespace ZenvitorTests
 		public void ScreenshotEditorDrawsOnTheDraggedRegionAndCopiesIt()
 		{
 			CaptureSurface surf;
+			bool focusedAfterText = false;
 			using (WhenShown<CaptureFormWithEdit>(form =>
 			{
 				CaptureSurface s = AllControls(form).OfType<CaptureSurface>().First();
@@ -161,6 +162,13 @@ namespace ZenvitorTests
 				ToolStripItem[] items = AllControls(form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).ToArray();
 				items.First(i => DrawingModes.Rectangle.Equals(i.Tag)).PerformClick();
 				Drag(s, 110, 120, 200, 200);
+				items.First(i => DrawingModes.Text.Equals(i.Tag)).PerformClick();
+				Mouse(s, "Down", 150, 220);
+				TextBox box = AllControls(form).OfType<TextBox>().Single();
+				box.Text = "x";
+				typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+				// The editor's keys (Ctrl+Z, Ctrl+C...) reach it only while the surface has the focus.
+				focusedAfterText = s.Focused;
 				items.First(i => i.Name == "tsbtnCopy").PerformClick();
 			}))
 			{
@@ -170,6 +178,7 @@ namespace ZenvitorTests
 			using (Bitmap shot = (Bitmap)surf.GetImageForExport())
 			using (Bitmap copied = new Bitmap((Stream)Clipboard.GetData("PNG")))
 			{
+				Assert.True(focusedAfterText);
 				Assert.Equal(new Size(200, 150), shot.Size);
 				Assert.Equal(Red, shot.GetPixel(10, 50).ToArgb());
 				Assert.Equal(shot.Size, copied.Size);

@@ -278,6 +278,11 @@ namespace Zenvitor.ScreenRecorder.Drawing
 				text.Text = box.Text;
 				elements.Add(text);
 			}
+			// The surface takes the focus back, so the editor's keys keep working.
+			if (box.Focused)
+			{
+				Focus();
+			}
 			Controls.Remove(box);
 			box.Font.Dispose();
 			box.Dispose();
