@@ -74,6 +74,11 @@ namespace Zenvitor.ScreenRecorder
                     marginBounds.Width = marginBounds.Height;
                     marginBounds.Height = tmpWidth;
                 }
+                // Mono reports an empty printable area; the page's margin bounds stand in for it.
+                if (marginBounds.Width <= 0 || marginBounds.Height <= 0)
+                {
+                    marginBounds = e.MarginBounds;
+                }
 
                 System.Drawing.GraphicsUnit gu = System.Drawing.GraphicsUnit.Pixel;
                 System.Drawing.RectangleF imageRectangle = img.GetBounds(ref gu);

@@ -225,7 +225,10 @@ namespace ZenvitorTests
 			}
 			FileInfo[] now = pdfs.GetFiles("*.pdf");
 			Assert.Equal(before + 1, now.Length);
-			now.OrderBy(f => f.LastWriteTime).Last().Delete();
+			FileInfo printed = now.OrderBy(f => f.LastWriteTime).Last();
+			string pdf = File.ReadAllText(printed.FullName);
+			printed.Delete();
+			Assert.Contains("/Subtype/Image", pdf);
 		}
 
 		[Fact]
