@@ -139,6 +139,8 @@ namespace Zenvitor.ScreenRecorder
 
             RecordProcessor.StopAll();
             HotkeyProcessor.UnRegisterHotkeys();
+            // The tray icon goes here, on the UI thread; under Mono its finalizer fails at exit.
+            MainNotifyIcon?.Dispose();
 
             if (!DesignMode)
             {
