@@ -796,6 +796,18 @@ namespace Zenvitor.ScreenRecorder
 			ScheduleForm.ShowForm(this);
 		}
 
+		/// <summary>
+		/// A click on the status bar's task text opens the task scheduler too.
+		/// </summary>
+		protected override void OnMouseClick(MouseEventArgs e)
+		{
+			base.OnMouseClick(e);
+			if (this.TaskStatusRect.Contains(e.Location))
+			{
+				ScheduleForm.ShowForm(this);
+			}
+		}
+
 		private void tsbtnHelp_DropDownOpening(object sender, EventArgs e)
 		{
 			this.tsmiRegister.Visible = !RegisterMgr.IsRegistered;
