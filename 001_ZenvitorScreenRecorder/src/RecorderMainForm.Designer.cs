@@ -168,6 +168,7 @@ namespace Zenvitor.ScreenRecorder
 				this.SafeInvokeCallback(delegate()
 				{
 					this.SetStartButtonStyle(StartButtonStyle.Stop);
+					this.tsbtnStartRecord.Enabled = true;
 					this.tsmiNiStartRec.Text = Lang.Get("RecordPause");
 					this.tsmiNiStopRec.Enabled = this.tsmiNiShowRecToolbar.Enabled = true;
 					this.StartNotifyIconTimer();
@@ -793,6 +794,18 @@ namespace Zenvitor.ScreenRecorder
 		private void tsmiSchedule_Click(object sender, EventArgs e)
 		{
 			ScheduleForm.ShowForm(this);
+		}
+
+		/// <summary>
+		/// A click on the status bar's task text opens the task scheduler too.
+		/// </summary>
+		protected override void OnMouseClick(MouseEventArgs e)
+		{
+			base.OnMouseClick(e);
+			if (this.TaskStatusRect.Contains(e.Location))
+			{
+				ScheduleForm.ShowForm(this);
+			}
 		}
 
 		private void tsbtnHelp_DropDownOpening(object sender, EventArgs e)

@@ -80,7 +80,8 @@ namespace ZenvitorTests
 			Assert.True(started);
 			WaitFor(() => Rec.Status == enumRecStatus.Recording, 10000);
 			Thread.Sleep(1000);
-			RecordProcessor.StopRecording();
+			// The Record button has turned into Stop.
+			OnUiThread(() => ((ToolStripSplitButton)menu.Items["tsbtnStartRecord"]).PerformButtonClick());
 			WaitFor(() => grid.Rows.Count > 0 && SavedPaths().Length > 0, 20000);
 			string path = SavedPaths()[0];
 			Assert.StartsWith(dir, path);
@@ -124,10 +125,26 @@ namespace ZenvitorTests
 			{
 				grid.ClearSelection();
 				grid.Rows[1].Selected = true;   // play.mp4
-				typeof(RecorderMainForm).GetMethod("PlaySelectedItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null);
+				grid.ContextMenuStrip.Items["ctmiPlay"].PerformClick();
 			});
 			WaitFor(() => File.Exists(log), 5000);
 			Assert.Equal("xdg-open " + path.Replace('\\', '/'), File.ReadAllText(log).Trim());
+		}
+
+		[Fact]
+		public void RenameToAnEmptyNameKeepsTheOldName()
+		{
+			string path = AddFile("keep.mp4");
+			OnUiThread(() =>
+			{
+				grid.ClearSelection();
+				grid.Rows[0].Selected = true;
+				grid.ContextMenuStrip.Items["ctmiRename"].PerformClick();
+				grid.EditingControl.Text = "";
+				grid.EndEdit();
+			});
+			Assert.True(File.Exists(path));
+			Assert.Equal("keep.mp4", grid.Rows[0].Cells[0].Value);
 		}
 
 		[Fact]
