@@ -544,11 +544,11 @@ namespace Zenvitor.ScreenRecorder
 		{
 			this.notifyIconTimer = new System.Timers.Timer
 			{
-				Interval = 400.0
+				Interval = 400.0,
+				SynchronizingObject = this
 			};
-			// System.Timers.Timer raises Elapsed on a thread-pool thread, not the UI thread, and
-			// UpdateNotifyIcon sets the icon directly. Every 400 ms the tick count flips the icon
-			// between the app icon and the recording icon.
+			// Elapsed is raised on the UI thread, which owns the tray icon that UpdateNotifyIcon sets.
+			// Every 400 ms the tick count flips the icon between the app icon and the recording icon.
 			this.notifyIconTimer.Elapsed += delegate(object param0, System.Timers.ElapsedEventArgs param1)
 			{
 				this.notifyIconTimerTickCount++;
