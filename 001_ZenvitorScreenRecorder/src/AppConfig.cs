@@ -94,7 +94,7 @@ namespace Zenvitor.ScreenRecorder
         public static bool HotkeyEnabled { get { return Get("Hotkey", true); } set { Set("Hotkey", value); } }
         public static string HotkeyScreenshot { get { return Get("Hotkey", "Ctrl+Q"); } set { Set("Hotkey", value); } }
         public static string HotkeyRecStart { get { return Get("Hotkey", ""); } set { Set("Hotkey", value); } }
-        public static string HotkeyRecStop { get { return Get("Hotkey", ""); } set { Set("Hotkey", value); } }
+        public static string HotkeyRecStop { get { return Get("Hotkey", "Ctrl+F6"); } set { Set("Hotkey", value); } }
         public static string HotkeyRecStartStop { get { return Get("Hotkey", "Ctrl+F6"); } set { Set("Hotkey", value); } }
         public static string HotkeyRecPauseResume { get { return Get("Hotkey", "Ctrl+F7"); } set { Set("Hotkey", value); } }
         public static string HotkeyRecToolbarShowHide { get { return Get("Hotkey", "Ctrl+Alt+E"); } set { Set("Hotkey", value); } }

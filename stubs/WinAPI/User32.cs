@@ -1,11 +1,14 @@
 // Stand-in for the Windows user32.dll wrappers (Zenvitor.WinAPI.User32): there is no Windows here, so
-// each member does its job with managed code under Mono: a hotkey table, the cursor drawn from the
-// Windows Forms cursor, no windows to enumerate.
+// each member does its job with managed code under Mono: a hotkey table whose keys are grabbed on the X
+// root window through libX11 (a press sends WM_HOTKEY to the registering window), the cursor drawn from
+// the Windows Forms cursor, no windows to enumerate.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Zenvitor.WinAPI
@@ -41,6 +44,7 @@ namespace Zenvitor.WinAPI
                     return false;
                 }
                 hotkeys.Add(combination, new KeyValuePair<IntPtr, int>(hWnd, id));
+                Grab(combination, true);
                 return true;
             }
         }
@@ -54,11 +58,111 @@ namespace Zenvitor.WinAPI
                     if (entry.Value.Key == hWnd && entry.Value.Value == id)
                     {
                         hotkeys.Remove(entry.Key);
+                        Grab(entry.Key, false);
                         return true;
                     }
                 }
                 Win32.SetLastError(ERROR_HOTKEY_NOT_REGISTERED);
                 return false;
+            }
+        }
+
+        [DllImport("libX11")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
+
+        [DllImport("libX11")]
+        private static extern IntPtr XDefaultRootWindow(IntPtr display);
+
+        [DllImport("libX11")]
+        private static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
+
+        [DllImport("libX11")]
+        private static extern int XGrabKey(IntPtr display, int keycode, uint modifiers, IntPtr window, bool ownerEvents, int pointerMode, int keyboardMode);
+
+        [DllImport("libX11")]
+        private static extern int XUngrabKey(IntPtr display, int keycode, uint modifiers, IntPtr window);
+
+        [DllImport("libX11")]
+        private static extern int XPending(IntPtr display);
+
+        [DllImport("libX11")]
+        private static extern int XNextEvent(IntPtr display, IntPtr xevent);
+
+        [DllImport("libX11")]
+        private static extern int XSync(IntPtr display, bool discard);
+
+        // Own X connection for the grabs, used only under the table's lock; its events are read on a background thread.
+        private static IntPtr display = IntPtr.Zero;
+
+        // X modifier mask (Shift 1, Control 4, Mod1 = Alt 8, Mod4 = Win 64) and key code of a (MOD_*, Keys) combination.
+        private static uint XMask(long combination, out int keycode)
+        {
+            uint vk = (uint)combination, mods = (uint)(combination >> 32);
+            uint keysym = vk >= 0x70 && vk <= 0x7B ? 0xFFBE + vk - 0x70 : vk == 0x2C ? 0xFF61u : vk >= 'A' && vk <= 'Z' ? vk + 0x20 : vk;
+            keycode = XKeysymToKeycode(display, new IntPtr(keysym));
+            return ((mods & 1) != 0 ? 8u : 0) | ((mods & 2) != 0 ? 4u : 0) | ((mods & 4) != 0 ? 1u : 0) | ((mods & 8) != 0 ? 64u : 0);
+        }
+
+        // Grabs (or releases) the combination with and without CapsLock (2) and NumLock (Mod2, 16) on.
+        private static void Grab(long combination, bool grab)
+        {
+            if (display == IntPtr.Zero && (display = XOpenDisplay(IntPtr.Zero)) != IntPtr.Zero)
+            {
+                new Thread(ReadKeys) { IsBackground = true, Name = "Hotkeys" }.Start();
+            }
+            int keycode = 0;
+            uint mask = display == IntPtr.Zero ? 0 : XMask(combination, out keycode);
+            if (keycode == 0)
+            {
+                return;
+            }
+            foreach (uint locks in new uint[] { 0, 2, 16, 18 })
+            {
+                if (grab)
+                    XGrabKey(display, keycode, mask | locks, XDefaultRootWindow(display), false, 1, 1);
+                else
+                    XUngrabKey(display, keycode, mask | locks, XDefaultRootWindow(display));
+            }
+            XSync(display, false);
+        }
+
+        private static void ReadKeys()
+        {
+            IntPtr xevent = Marshal.AllocHGlobal(24 * IntPtr.Size);
+            while (true)
+            {
+                bool pending;
+                KeyValuePair<IntPtr, int> owner = new KeyValuePair<IntPtr, int>();
+                lock (hotkeys)
+                {
+                    pending = XPending(display) > 0;
+                    // A KeyPress (2); in XKeyEvent state and keycode follow type, 7 long-sized fields and x, y, x_root, y_root.
+                    if (pending && XNextEvent(display, xevent) == 0 && Marshal.ReadInt32(xevent) == 2)
+                    {
+                        uint state = (uint)Marshal.ReadInt32(xevent, 8 * IntPtr.Size + 16) & 0x4D;
+                        int keycode = Marshal.ReadInt32(xevent, 8 * IntPtr.Size + 20);
+                        foreach (KeyValuePair<long, KeyValuePair<IntPtr, int>> entry in hotkeys)
+                        {
+                            int code;
+                            if (XMask(entry.Key, out code) == state && code == keycode)
+                                owner = entry.Value;
+                        }
+                    }
+                }
+                Control control = owner.Key == IntPtr.Zero ? null : Control.FromHandle(owner.Key);
+                if (control != null)
+                {
+                    // Posted as Windows posts it: the window's own thread runs its WndProc.
+                    control.BeginInvoke((MethodInvoker)delegate
+                    {
+                        Message m = Message.Create(owner.Key, WM_HOTKEY, new IntPtr(owner.Value), IntPtr.Zero);
+                        control.WindowTarget.OnMessage(ref m);
+                    });
+                }
+                if (!pending)
+                {
+                    Thread.Sleep(20);
+                }
             }
         }
 

@@ -92,6 +92,31 @@ namespace ZenvitorTests
 		}
 
 		[Fact]
+		public void AHotkeyPressedOnTheXServerRunsItsHandlerThroughTheMainWindow()
+		{
+			int pressed = 0;
+			HotkeyProcessor.UnRegisterHotkeys();
+			using (var form = new AppMainForm())
+			{
+				try
+				{
+					Assert.True(HotkeyProcessor.RegisterHotkeys(form.Handle, new List<HotkeyInfo> { new HotkeyInfo("RecStop", "", "Ctrl+Shift+F10", () => pressed++) }));
+					System.Diagnostics.Process.Start("xdotool", "key ctrl+shift+F10").WaitForExit();
+					for (int i = 0; i < 200 && pressed == 0; i++)
+					{
+						Application.DoEvents();
+						System.Threading.Thread.Sleep(25);
+					}
+					Assert.Equal(1, pressed);
+				}
+				finally
+				{
+					HotkeyProcessor.UnRegisterHotkeys();
+				}
+			}
+		}
+
+		[Fact]
 		public void ScreenCaptorCapturesTheRegionItIsGiven()
 		{
 			using (var form = new Form { FormBorderStyle = FormBorderStyle.None, BackColor = Color.Lime, StartPosition = FormStartPosition.Manual,
