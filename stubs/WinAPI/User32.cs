@@ -91,6 +91,9 @@ namespace Zenvitor.WinAPI
         [DllImport("libX11")]
         private static extern int XSync(IntPtr display, bool discard);
 
+        [DllImport("libX11")]
+        private static extern int XUngrabKeyboard(IntPtr display, IntPtr time);
+
         // Own X connection for the grabs, used only under the table's lock; its events are read on a background thread.
         private static IntPtr display = IntPtr.Zero;
 
@@ -103,7 +106,9 @@ namespace Zenvitor.WinAPI
             return ((mods & 1) != 0 ? 8u : 0) | ((mods & 2) != 0 ? 4u : 0) | ((mods & 4) != 0 ? 1u : 0) | ((mods & 8) != 0 ? 64u : 0);
         }
 
-        // Grabs (or releases) the combination with and without CapsLock (2) and NumLock (Mod2, 16) on.
+        // Grabs (or releases) the combination with and without CapsLock (2) and NumLock (Mod2, 16) on. The
+        // keyboard freezes on a press until ReadKeys lets go, so the keys released after it (Ctrl) still
+        // reach the focused window, whose key state would otherwise keep them down.
         private static void Grab(long combination, bool grab)
         {
             if (display == IntPtr.Zero && (display = XOpenDisplay(IntPtr.Zero)) != IntPtr.Zero)
@@ -119,7 +124,7 @@ namespace Zenvitor.WinAPI
             foreach (uint locks in new uint[] { 0, 2, 16, 18 })
             {
                 if (grab)
-                    XGrabKey(display, keycode, mask | locks, XDefaultRootWindow(display), false, 1, 1);
+                    XGrabKey(display, keycode, mask | locks, XDefaultRootWindow(display), false, 1, 0);
                 else
                     XUngrabKey(display, keycode, mask | locks, XDefaultRootWindow(display));
             }
@@ -139,6 +144,7 @@ namespace Zenvitor.WinAPI
                     // A KeyPress (2); in XKeyEvent state and keycode follow type, 7 long-sized fields and x, y, x_root, y_root.
                     if (pending && XNextEvent(display, xevent) == 0 && Marshal.ReadInt32(xevent) == 2)
                     {
+                        XUngrabKeyboard(display, IntPtr.Zero);
                         uint state = (uint)Marshal.ReadInt32(xevent, 8 * IntPtr.Size + 16) & 0x4D;
                         int keycode = Marshal.ReadInt32(xevent, 8 * IntPtr.Size + 20);
                         foreach (KeyValuePair<long, KeyValuePair<IntPtr, int>> entry in hotkeys)
