@@ -189,8 +189,8 @@ namespace Zenvitor.ScreenRecorder
                 Lang.Get("CommHotkeyRegisterError"), HotkeyProcessor.GetFailedKeyNames(),
                 Lang.Get("CommHotkeyChangeAsk"));
             bool checkMore = false;
-            // The check box is offered only on the startup path. Its state is written back to
-            // AppHotkeyErrorTip, which decides whether later startup failures are shown.
+            // The check box is offered only on the startup path. A ticked box ("don't show this
+            // again") clears AppHotkeyErrorTip, which decides whether later startup failures are shown.
             DialogResult result = MessageBoxForm.Show(this, msg, App.Name, MessageBoxButtons.YesNo,
                 MessageBoxIcon.Error, !userSetting, ref checkMore);
 
@@ -199,7 +199,7 @@ namespace Zenvitor.ScreenRecorder
                 needSetHotkey = true;
             }
 
-            AppConfig.AppHotkeyErrorTip = checkMore;
+            AppConfig.AppHotkeyErrorTip = !checkMore;
         }
 
         protected void CheckLicense()

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -45,6 +47,18 @@ namespace Zenvitor.ScreenRecorder
         private void OptionsTempFileForm_Load(object sender, EventArgs e)
         {
             OnLanguageChanged();
+            // Mono scales this 192-DPI form's controls but not their margins and paddings, which
+            // then leave the content no room: they are scaled here.
+            float factor = CurrentAutoScaleDimensions.Height / 192F;
+            Stack<Control> controls = new Stack<Control>(Controls.Cast<Control>());
+            while (Environment.OSVersion.Platform == PlatformID.Unix && controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                Padding m = control.Margin, p = control.Padding;
+                control.Margin = new Padding((int)(m.Left * factor), (int)(m.Top * factor), (int)(m.Right * factor), (int)(m.Bottom * factor));
+                control.Padding = new Padding((int)(p.Left * factor), (int)(p.Top * factor), (int)(p.Right * factor), (int)(p.Bottom * factor));
+                foreach (Control child in control.Controls) controls.Push(child);
+            }
 
             chkDeleteRecTemp.Checked = AppConfig.RecDeleteTempFile;
             // An empty stored folder means the default, so the default path is shown in its place.
@@ -185,7 +199,7 @@ namespace Zenvitor.ScreenRecorder
             this.tablePanelBackground.Name = "tablePanelBackground";
             this.tablePanelBackground.RowCount = 2;
             this.tablePanelBackground.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-            this.tablePanelBackground.RowStyles.Add(new RowStyle(SizeType.Absolute, 84F));
+            this.tablePanelBackground.RowStyles.Add(new RowStyle());
             this.tablePanelBackground.Size = new Size(872, 400);
             this.tablePanelBackground.TabIndex = 0;
             // 

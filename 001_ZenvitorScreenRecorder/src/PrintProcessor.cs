@@ -74,10 +74,11 @@ namespace Zenvitor.ScreenRecorder
                     marginBounds.Width = marginBounds.Height;
                     marginBounds.Height = tmpWidth;
                 }
-                // Mono reports an empty printable area; the page's margin bounds stand in for it.
+                // Mono reports an empty printable area, and its printer graphics draw in points;
+                // the page's margin bounds, from hundredths of an inch to points, stand in for it.
                 if (marginBounds.Width <= 0 || marginBounds.Height <= 0)
                 {
-                    marginBounds = e.MarginBounds;
+                    marginBounds = new System.Drawing.RectangleF(0, 0, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
                 }
 
                 System.Drawing.GraphicsUnit gu = System.Drawing.GraphicsUnit.Pixel;

@@ -212,7 +212,10 @@ namespace ZenvitorTests
 		{
 			DirectoryInfo pdfs = new DirectoryInfo(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"));
 			int before = pdfs.Exists ? pdfs.GetFiles("*.pdf").Length : 0;
-			using (CaptureSurface surf = NewSurface())
+			// Wider than the page: the picture is scaled down to fit it.
+			Bitmap wide = new Bitmap(1280, 100);
+			using (Graphics g = Graphics.FromImage(wide)) g.Clear(Color.Lime);
+			using (CaptureSurface surf = new CaptureSurface(wide))
 			using (PrintDestionation dest = new PrintDestionation())
 			using (WhenShown<Form>(dialog => AllControls(dialog).OfType<Button>().First(b => b.Text == "OK").PerformClick()))
 			{
@@ -226,9 +229,25 @@ namespace ZenvitorTests
 			FileInfo[] now = pdfs.GetFiles("*.pdf");
 			Assert.Equal(before + 1, now.Length);
 			FileInfo printed = now.OrderBy(f => f.LastWriteTime).Last();
-			string pdf = File.ReadAllText(printed.FullName);
+			string pdf = System.Text.Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(printed.FullName));
 			printed.Delete();
 			Assert.Contains("/Subtype/Image", pdf);
+			// The page's drawing: its scale times the picture's width stays within the A4 page's 595 points.
+			string page = System.Text.RegularExpressions.Regex.Matches(pdf, "stream\r?\n").Cast<System.Text.RegularExpressions.Match>()
+				.Select(m => Inflate(pdf.Substring(m.Index + m.Length + 2))).First(c => c.Contains(" Do"));
+			var drawn = System.Text.RegularExpressions.Regex.Match(page, @"^q ([\d.]+) 0 0 [\d.]+ 0 0 cm.*\nq ([\d.]+) 0 0 [\d.]+ [\d.]+ [\d.]+ cm\s*/\w+ Do",
+				System.Text.RegularExpressions.RegexOptions.Singleline);
+			var invariant = System.Globalization.CultureInfo.InvariantCulture;
+			Assert.InRange(double.Parse(drawn.Groups[1].Value, invariant) * double.Parse(drawn.Groups[2].Value, invariant), 300, 595);
+		}
+
+		private static string Inflate(string deflated)
+		{
+			using (var reader = new StreamReader(new System.IO.Compression.DeflateStream(new MemoryStream(System.Text.Encoding.GetEncoding(28591).GetBytes(deflated)),
+				System.IO.Compression.CompressionMode.Decompress), System.Text.Encoding.GetEncoding(28591)))
+			{
+				try { return reader.ReadToEnd(); } catch (InvalidDataException) { return ""; }
+			}
 		}
 
 		[Fact]

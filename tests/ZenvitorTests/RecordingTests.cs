@@ -106,7 +106,12 @@ namespace ZenvitorTests
 			// The program names its folders Windows-style; the file still lands in the folder.
 			IRecord record = Start(enumRecType.Region, "region.mp4", r => r.RecOptions.OutputFile = dir + "\\region.mp4");
 			Assert.False(RecordProcessor.StartRecording(RecordFactory.CreateRecord(enumRecType.Region)));
-			Wait(2000);
+			Wait(500);
+			Assert.True(record.ToolbarVisible);
+			RecordProcessor.ShowOrHideToolbar();
+			Wait(1500);
+			// The boundary's blinking must not bring the hidden toolbar back.
+			Assert.False(record.ToolbarVisible);
 			RecordProcessor.StopRecording();
 			Assert.InRange(Finish(record), 1.7, 2.5);
 			Assert.True(File.Exists(Path.Combine(dir, "region.mp4")));

@@ -164,6 +164,7 @@ namespace Zenvitor.ScreenRecorder.Views
         /// </summary>
         private void FinishCountdown()
         {
+            timer.Tick -= OnTimerTick;
             lblCountdown.Visible = false;
             PlaceAround();
             ShowToolbar(hasToolbar && AutoShowToolbar);
