@@ -229,7 +229,12 @@ namespace ZenvitorTests
 			FileInfo[] now = pdfs.GetFiles("*.pdf");
 			Assert.Equal(before + 1, now.Length);
 			FileInfo printed = now.OrderBy(f => f.LastWriteTime).Last();
-			string pdf = System.Text.Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(printed.FullName));
+			string pdf = "";
+			// The printer is still writing the listed file: it is read once it ends.
+			for (int i = 0; i < 100 && !pdf.Contains("%%EOF"); i++, System.Threading.Thread.Sleep(100))
+			{
+				pdf = System.Text.Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(printed.FullName));
+			}
 			printed.Delete();
 			Assert.Contains("/Subtype/Image", pdf);
 			// The page's drawing: its scale times the picture's width stays within the A4 page's 595 points.
