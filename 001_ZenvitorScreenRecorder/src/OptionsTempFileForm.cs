@@ -48,15 +48,14 @@ namespace Zenvitor.ScreenRecorder
         {
             OnLanguageChanged();
             // Mono scales this 192-DPI form's controls but not their margins and paddings, which
-            // then leave the content no room: they are scaled here.
-            float factor = CurrentAutoScaleDimensions.Height / 192F;
+            // then leave the content no room: halved to 96 DPI, they are scaled to the screen here.
             Stack<Control> controls = new Stack<Control>(Controls.Cast<Control>());
             while (Environment.OSVersion.Platform == PlatformID.Unix && controls.Count > 0)
             {
                 Control control = controls.Pop();
                 Padding m = control.Margin, p = control.Padding;
-                control.Margin = new Padding((int)(m.Left * factor), (int)(m.Top * factor), (int)(m.Right * factor), (int)(m.Bottom * factor));
-                control.Padding = new Padding((int)(p.Left * factor), (int)(p.Top * factor), (int)(p.Right * factor), (int)(p.Bottom * factor));
+                control.Margin = DpiProcessor.GetScaledPadding(m.Left / 2, m.Top / 2, m.Right / 2, m.Bottom / 2);
+                control.Padding = DpiProcessor.GetScaledPadding(p.Left / 2, p.Top / 2, p.Right / 2, p.Bottom / 2);
                 foreach (Control child in control.Controls) controls.Push(child);
             }
 

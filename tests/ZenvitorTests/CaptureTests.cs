@@ -2,8 +2,11 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Zenvitor.ScreenRecorder;
 using Zenvitor.ScreenRecorder.Drawing;
@@ -229,27 +232,32 @@ namespace ZenvitorTests
 			FileInfo[] now = pdfs.GetFiles("*.pdf");
 			Assert.Equal(before + 1, now.Length);
 			FileInfo printed = now.OrderBy(f => f.LastWriteTime).Last();
+			// Latin-1 keeps one character a byte, so the text's indexes are the file's offsets.
+			Encoding latin1 = Encoding.GetEncoding(28591);
+			byte[] bytes = new byte[0];
 			string pdf = "";
 			// The printer is still writing the listed file: it is read once it ends.
 			for (int i = 0; i < 100 && !pdf.Contains("%%EOF"); i++, System.Threading.Thread.Sleep(100))
 			{
-				pdf = System.Text.Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(printed.FullName));
+				bytes = File.ReadAllBytes(printed.FullName);
+				pdf = latin1.GetString(bytes);
 			}
 			printed.Delete();
 			Assert.Contains("/Subtype/Image", pdf);
 			// The page's drawing: its scale times the picture's width stays within the A4 page's 595 points.
-			string page = System.Text.RegularExpressions.Regex.Matches(pdf, "stream\r?\n").Cast<System.Text.RegularExpressions.Match>()
-				.Select(m => Inflate(pdf.Substring(m.Index + m.Length + 2))).First(c => c.Contains(" Do"));
-			var drawn = System.Text.RegularExpressions.Regex.Match(page, @"^q ([\d.]+) 0 0 [\d.]+ 0 0 cm.*\nq ([\d.]+) 0 0 [\d.]+ [\d.]+ [\d.]+ cm\s*/\w+ Do",
-				System.Text.RegularExpressions.RegexOptions.Singleline);
+			string page = Regex.Matches(pdf, "stream\r?\n").Cast<Match>()
+				.Select(m => Inflate(bytes, m.Index + m.Length + 2, latin1)).First(c => c.Contains(" Do"));
+			Match drawn = Regex.Match(page, @"^q ([\d.]+) 0 0 [\d.]+ 0 0 cm.*\nq ([\d.]+) 0 0 [\d.]+ [\d.]+ [\d.]+ cm\s*/\w+ Do", RegexOptions.Singleline);
 			var invariant = System.Globalization.CultureInfo.InvariantCulture;
 			Assert.InRange(double.Parse(drawn.Groups[1].Value, invariant) * double.Parse(drawn.Groups[2].Value, invariant), 300, 595);
 		}
 
-		private static string Inflate(string deflated)
+		/// <summary>
+		/// The text of the deflated stream that starts at offset, or "" where none does.
+		/// </summary>
+		private static string Inflate(byte[] bytes, int offset, Encoding encoding)
 		{
-			using (var reader = new StreamReader(new System.IO.Compression.DeflateStream(new MemoryStream(System.Text.Encoding.GetEncoding(28591).GetBytes(deflated)),
-				System.IO.Compression.CompressionMode.Decompress), System.Text.Encoding.GetEncoding(28591)))
+			using (var reader = new StreamReader(new DeflateStream(new MemoryStream(bytes, offset, bytes.Length - offset), CompressionMode.Decompress), encoding))
 			{
 				try { return reader.ReadToEnd(); } catch (InvalidDataException) { return ""; }
 			}
