@@ -65,9 +65,24 @@ namespace ZenvitorTests
 			return path;
 		}
 
+		/// <summary>
+		/// Reads the saved list without writing it: LoadFileInfo writes it back when it names a
+		/// missing file, and from this thread that write can undo the program's own save.
+		/// </summary>
 		private string[] SavedPaths()
 		{
-			return VidoeFileMgr.LoadFileInfo().Select(f => f.FullPath).Where(p => p.StartsWith(dir)).ToArray();
+			List<RecordAVFile> files = null;
+			bool needUpdate;
+			try
+			{
+				RecordIO.ReadFileListFormXml(ref files, out needUpdate);
+			}
+			catch (System.Xml.XmlException)
+			{
+				// Read while the program was writing it.
+				return new string[0];
+			}
+			return files.Select(f => f.FullPath).Where(p => p.StartsWith(dir)).ToArray();
 		}
 
 		[Fact]
@@ -81,6 +96,7 @@ namespace ZenvitorTests
 			WaitFor(() => Rec.Status == enumRecStatus.Recording, 10000);
 			Thread.Sleep(1000);
 			// The Record button has turned into Stop.
+			WaitFor(() => menu.Items["tsbtnStartRecord"].Text == Zenvitor.CommUtilities.Lang.Get("RecordStop"), 5000);
 			OnUiThread(() => ((ToolStripSplitButton)menu.Items["tsbtnStartRecord"]).PerformButtonClick());
 			WaitFor(() => grid.Rows.Count > 0 && SavedPaths().Length > 0, 20000);
 			string path = SavedPaths()[0];
