@@ -47,22 +47,53 @@ namespace ZenvitorTests
 
 		/// <summary>
 		/// Runs action on the first open form of type T once a modal loop shows it (the options
-		/// tests drive their dialogs with it too).
+		/// tests drive their dialogs with it too). Where none shows within 20 s, the open dialogs
+		/// are closed, so that the loop waiting on them ends, and the test fails when this is disposed.
 		/// </summary>
-		internal static Timer WhenShown<T>(Action<T> action) where T : Form
+		internal static IDisposable WhenShown<T>(Action<T> action) where T : Form
 		{
-			Timer timer = new Timer { Interval = 100 };
-			timer.Tick += (s, e) =>
+			return new DialogAnswer(() =>
 			{
 				T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
 				if (form != null)
 				{
-					timer.Stop();
 					action(form);
 				}
-			};
-			timer.Start();
-			return timer;
+				return form != null;
+			});
+		}
+
+		private sealed class DialogAnswer : IDisposable
+		{
+			private readonly Timer timer = new Timer { Interval = 100 };
+			private readonly System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+			private bool answered;
+
+			public DialogAnswer(Func<bool> answer)
+			{
+				timer.Tick += (s, e) =>
+				{
+					if (answered = answer())
+					{
+						timer.Stop();
+					}
+					else if (clock.ElapsedMilliseconds > 20000)
+					{
+						timer.Stop();
+						foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+						{
+							open.DialogResult = DialogResult.Abort;
+						}
+					}
+				};
+				timer.Start();
+			}
+
+			public void Dispose()
+			{
+				timer.Dispose();
+				Assert.True(answered, "the dialog the test answers did not show");
+			}
 		}
 
 		[Fact]
@@ -177,9 +208,16 @@ namespace ZenvitorTests
 			{
 				surf = CaptureFactory.CreateCapture(CaptureMode.AllInOne).DoCapture(new CaptureArguments());
 			}
+			// The clipboard is read back through the X server's selection, which may answer later.
+			Stream png = null;
+			for (int i = 0; i < 50 && (png = Clipboard.GetData("PNG") as Stream) == null; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(100);
+			}
 			using (surf)
 			using (Bitmap shot = (Bitmap)surf.GetImageForExport())
-			using (Bitmap copied = new Bitmap((Stream)Clipboard.GetData("PNG")))
+			using (Bitmap copied = new Bitmap(png))
 			{
 				Assert.True(focusedAfterText);
 				Assert.Equal(new Size(200, 150), shot.Size);

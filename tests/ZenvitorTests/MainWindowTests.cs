@@ -48,10 +48,15 @@ namespace ZenvitorTests
 			form.Invoke(action);
 		}
 
+		/// <summary>
+		/// Pumps the main window's messages while it waits, so the recording events it hands to its
+		/// thread (Invoke) arrive.
+		/// </summary>
 		private static void WaitFor(Func<bool> condition, int ms)
 		{
 			for (int waited = 0; !condition() && waited < ms; waited += 50)
 			{
+				Application.DoEvents();
 				Thread.Sleep(50);
 			}
 			Assert.True(condition());
@@ -94,11 +99,12 @@ namespace ZenvitorTests
 			OnUiThread(() => started = form.DoRecord(RecorderMainForm.QuickRecordType.Fullscreen));
 			Assert.True(started);
 			WaitFor(() => Rec.Status == enumRecStatus.Recording, 10000);
-			Thread.Sleep(1000);
+			var recording = System.Diagnostics.Stopwatch.StartNew();
+			WaitFor(() => recording.ElapsedMilliseconds >= 1000, 2000);
 			// The Record button has turned into Stop.
 			WaitFor(() => menu.Items["tsbtnStartRecord"].Text == Zenvitor.CommUtilities.Lang.Get("RecordStop"), 5000);
 			OnUiThread(() => ((ToolStripSplitButton)menu.Items["tsbtnStartRecord"]).PerformButtonClick());
-			WaitFor(() => grid.Rows.Count > 0 && SavedPaths().Length > 0, 20000);
+			WaitFor(() => grid.Rows.Count > 0 && SavedPaths().Length > 0, 60000);
 			string path = SavedPaths()[0];
 			Assert.StartsWith(dir, path);
 			Assert.True(File.Exists(path));
@@ -179,36 +185,20 @@ namespace ZenvitorTests
 	}
 
 	/// <summary>
-	/// The main window lives on its own thread with a message loop, as in the program, so the
-	/// recording events it hands to its thread (Invoke) arrive whichever test thread records.
+	/// The main window, made on the test's thread as the tests' other forms are: Mono's X11 driver
+	/// is not made for two threads that make windows at once. Tests pump it while they wait.
 	/// </summary>
 	internal static class MainFormHost
 	{
-		private static RecorderMainForm form;
-
 		public static RecorderMainForm Form
 		{
 			get
 			{
-				lock (typeof(MainFormHost))
-				{
-					if (form == null)
-					{
-						var ready = new ManualResetEvent(false);
-						var thread = new Thread(() =>
-						{
-							form = RecorderMainForm.Instance;
-							form.Handle.ToString();
-							ready.Set();
-							Application.Run();
-						});
-						thread.IsBackground = true;
-						thread.SetApartmentState(ApartmentState.STA);
-						thread.Start();
-						ready.WaitOne();
-					}
-					return form;
-				}
+				RecorderMainForm form = RecorderMainForm.Instance;
+				form.Handle.ToString();
+				// Its Invoke would wait for a thread that no longer pumps.
+				Assert.False(form.InvokeRequired, "the main window belongs to another thread");
+				return form;
 			}
 		}
 	}

@@ -35,6 +35,8 @@ namespace ZenvitorTests
 			AppConfig.RecAudioInput = enumAudioInput.None.ToString();
 			RegisterMgr.Initialize();
 			RecordEnv.InitRecorder();
+			// The program records with its main window made, which takes the recording's events on its thread.
+			Assert.NotNull(MainFormHost.Form);
 			Rec.onStart += OnStart;
 			Rec.onStopping += OnStopping;
 			Rec.onStopped += OnStopped;

@@ -118,7 +118,7 @@ namespace ZenvitorTests
 			AppConfig.OutputAutoSaveDir = configHome;
 			RegisterMgr.Initialize();
 			RecordEnv.InitRecorder();
-			Assert.NotNull(RecorderMainForm.Instance);
+			Assert.NotNull(MainFormHost.Form);
 			ScheduleTaskProcessor.Initialize();
 			var task = new ScheduledTask { Name = "Due", StartTime = DateTime.Now.AddSeconds(1), Duration = 1, Action = ScheduledTask.TaskAction.CustomArea, Region = new Rectangle(10, 10, 320, 240), RepeatEnabled = true, RepeatStopCount = 2 };
 			try

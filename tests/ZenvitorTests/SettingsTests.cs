@@ -99,20 +99,16 @@ namespace ZenvitorTests
 		[Fact]
 		public void MessageBoxReturnsTheClickedButtonAndTheCheckBox()
 		{
-			var timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
+			bool check = false;
+			DialogResult result;
+			using (CaptureTests.WhenShown<MessageBoxForm>(box =>
 			{
-				Form box = Application.OpenForms.OfType<MessageBoxForm>().FirstOrDefault(f => f.Visible);
-				if (box == null)
-					return;
-				timer.Stop();
 				box.Controls.OfType<CheckBox>().Single().Checked = true;
 				box.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.No).PerformClick();
-			};
-			timer.Start();
-			bool check = false;
-			DialogResult result = MessageBoxForm.Show(null, "Text", "Caption", MessageBoxButtons.YesNo, MessageBoxIcon.Question, true, ref check);
-			timer.Dispose();
+			}))
+			{
+				result = MessageBoxForm.Show(null, "Text", "Caption", MessageBoxButtons.YesNo, MessageBoxIcon.Question, true, ref check);
+			}
 			Assert.Equal(DialogResult.No, result);
 			Assert.True(check);
 		}

@@ -194,15 +194,17 @@ namespace ZenvitorTests
 		public void StopCancelsAnUpload()
 		{
 			string path = MakeFile("long.mp4", 32 * 1024 * 1024);
+			string stored = Path.Combine(ftp.Root, "videos", "long.mp4");
 			// The program stops from its UI thread while the upload writes, where a throw would end it.
 			// Where the stop lands is up to the threads, so three uploads are stopped.
 			for (int i = 0; i < 3; i++)
 			{
+				File.Delete(stored);
 				Uploader uploading = null;
 				Exception stopError = null;
 				var stopper = new Thread(() =>
 				{
-					SpinWait.SpinUntil(() => Volatile.Read(ref uploading) != null);
+					SpinWait.SpinUntil(() => Volatile.Read(ref uploading) != null, 30000);
 					stopError = Record.Exception(() => uploading.Stop());
 				});
 				stopper.Start();
@@ -215,7 +217,9 @@ namespace ZenvitorTests
 				UploadProgress last = reports.Last();
 				Assert.Equal(UploadStatus.Failed, last.Status);
 				Assert.Equal(ErrCode.Stopped, last.ErrorCode);
-				Assert.True(reports.Count(r => r.Status == UploadStatus.Uploading) < 50);
+				// The server keeps what arrived before the stop: less than the file.
+				Assert.True(SpinWait.SpinUntil(() => File.Exists(stored), 5000));
+				Assert.True(new FileInfo(stored).Length < new FileInfo(path).Length);
 			}
 		}
 
@@ -225,21 +229,15 @@ namespace ZenvitorTests
 		}
 
 		/// <summary>Fills the video information dialog once it opens and presses its Upload button.</summary>
-		private static System.Windows.Forms.Timer AnswerVideoInfo(string description)
+		private static IDisposable AnswerVideoInfo(string description)
 		{
-			var timer = new System.Windows.Forms.Timer { Interval = 100 };
-			timer.Tick += (s, e) =>
+			return CaptureTests.WhenShown<YoutubeUploadForm>(form =>
 			{
-				var form = System.Windows.Forms.Application.OpenForms.OfType<YoutubeUploadForm>().FirstOrDefault(f => f.Visible);
-				if (form == null) return;
-				timer.Stop();
 				var all = Descendants(form).ToList();
 				all.OfType<System.Windows.Forms.TextBox>().Single(t => t.Multiline).Text = description;
 				all.OfType<System.Windows.Forms.RadioButton>().Single(r => r.Text == "Private").Checked = true;
 				((System.Windows.Forms.Button)form.AcceptButton).PerformClick();
-			};
-			timer.Start();
-			return timer;
+			});
 		}
 
 		[Fact]
