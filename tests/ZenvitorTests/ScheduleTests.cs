@@ -121,13 +121,17 @@ namespace ZenvitorTests
 			Assert.NotNull(MainFormHost.Form);
 			ScheduleTaskProcessor.Initialize();
 			var task = new ScheduledTask { Name = "Due", StartTime = DateTime.Now.AddSeconds(1), Duration = 1, Action = ScheduledTask.TaskAction.CustomArea, Region = new Rectangle(10, 10, 320, 240), RepeatEnabled = true, RepeatStopCount = 2 };
+			// Heard after the main window, which lists each recording as it completes.
+			int completed = 0;
+			GarbeNor.Record.Rec.onCompletedEventHandler onCompleted = (id, mi) => { if (mi.FileName.Contains("Due_")) Interlocked.Increment(ref completed); };
+			GarbeNor.Record.Rec.onCompleted += onCompleted;
 			try
 			{
 				Assert.True(ScheduleTaskProcessor.AddTask(task));
 				WaitFor(() => task.Status == ScheduledTask.TaskStatus.Running, 5000);
 				WaitFor(() => task.Status == ScheduledTask.TaskStatus.Stopped, 30000);
-				// Two runs one after the other, each stopped by the engine after the task's duration.
-				WaitFor(() => Directory.GetFiles(configHome, "Due_*.*").Length == 2 && RecordProcessor.CurRecord == null && !RecordProcessor.IsRecording, 20000);
+				// Two runs one after the other, each stopped by the engine after the task's duration and completed.
+				WaitFor(() => Directory.GetFiles(configHome, "Due_*.*").Length == 2 && completed == 2 && RecordProcessor.CurRecord == null && !RecordProcessor.IsRecording, 20000);
 				foreach (string file in Directory.GetFiles(configHome, "Due_*.*"))
 				{
 					WaitFor(() => Probe(file) > 0, 20000);
@@ -136,6 +140,7 @@ namespace ZenvitorTests
 			}
 			finally
 			{
+				GarbeNor.Record.Rec.onCompleted -= onCompleted;
 				ScheduleTaskProcessor.RemoveTask("Due");
 				Ini.IniFilePath = savedIniPath;
 				SynchronizationContext.SetSynchronizationContext(savedContext);
