@@ -210,11 +210,7 @@ namespace ZenvitorTests
 			}
 			// The clipboard is read back through the X server's selection, which may answer later.
 			Stream png = null;
-			for (int i = 0; i < 50 && (png = Clipboard.GetData("PNG") as Stream) == null; i++)
-			{
-				Application.DoEvents();
-				System.Threading.Thread.Sleep(100);
-			}
+			RecordingTests.Wait(5000, () => (png = Clipboard.GetData("PNG") as Stream) != null);
 			using (surf)
 			using (Bitmap shot = (Bitmap)surf.GetImageForExport())
 			using (Bitmap copied = new Bitmap(png))

@@ -54,12 +54,7 @@ namespace ZenvitorTests
 		/// </summary>
 		private static void WaitFor(Func<bool> condition, int ms)
 		{
-			for (int waited = 0; !condition() && waited < ms; waited += 50)
-			{
-				Application.DoEvents();
-				Thread.Sleep(50);
-			}
-			Assert.True(condition());
+			ScheduleTests.WaitFor(condition, ms);
 		}
 
 		private string AddFile(string name)
@@ -99,8 +94,7 @@ namespace ZenvitorTests
 			OnUiThread(() => started = form.DoRecord(RecorderMainForm.QuickRecordType.Fullscreen));
 			Assert.True(started);
 			WaitFor(() => Rec.Status == enumRecStatus.Recording, 10000);
-			var recording = System.Diagnostics.Stopwatch.StartNew();
-			WaitFor(() => recording.ElapsedMilliseconds >= 1000, 2000);
+			RecordingTests.Wait(1000);
 			// The Record button has turned into Stop.
 			WaitFor(() => menu.Items["tsbtnStartRecord"].Text == Zenvitor.CommUtilities.Lang.Get("RecordStop"), 5000);
 			OnUiThread(() => ((ToolStripSplitButton)menu.Items["tsbtnStartRecord"]).PerformButtonClick());

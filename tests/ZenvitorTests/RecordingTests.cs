@@ -75,7 +75,7 @@ namespace ZenvitorTests
 		/// <summary>
 		/// Keeps the windows of the recording alive while time passes.
 		/// </summary>
-		private static void Wait(int ms, Func<bool> until = null)
+		internal static void Wait(int ms, Func<bool> until = null)
 		{
 			var clock = Stopwatch.StartNew();
 			while (clock.ElapsedMilliseconds < ms && (until == null || !until()))

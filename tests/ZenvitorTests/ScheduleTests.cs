@@ -147,7 +147,7 @@ namespace ZenvitorTests
 			}
 		}
 
-		private static void WaitFor(Func<bool> condition, int ms)
+		internal static void WaitFor(Func<bool> condition, int ms)
 		{
 			for (int waited = 0; !condition() && waited < ms; waited += 50)
 			{
