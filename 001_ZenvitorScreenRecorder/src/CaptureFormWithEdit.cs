@@ -545,7 +545,7 @@ namespace Zenvitor.ScreenRecorder
             {
                 if (dest.Export(Surf))
                 {
-                    DialogResult = DialogResult.Cancel;
+                    DialogResult = DialogResult.OK;
                 }
             }
         }
