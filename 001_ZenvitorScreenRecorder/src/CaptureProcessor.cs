@@ -125,6 +125,10 @@ namespace Zenvitor.ScreenRecorder
                     {
                         log.Error("Failed to create capture object for " + captureParams.Mode.ToString());
                         IsCapturing = false;
+                        if (mainFormHide)
+                        {
+                            RecorderMainForm.ShowForm();
+                        }
                         return false;
                     }
 
@@ -140,6 +144,10 @@ namespace Zenvitor.ScreenRecorder
                 {
                     log.ErrorFormat("Failed to capture, Mode {0}, {1}.", captureParams.Mode, ex.Message);
                     IsCapturing = false;
+                    if (mainFormHide)
+                    {
+                        RecorderMainForm.ShowForm();
+                    }
                     DisposeCapture(capSurf);
                     return false;
                 }
