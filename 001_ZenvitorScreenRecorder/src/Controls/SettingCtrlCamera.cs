@@ -11,6 +11,7 @@ namespace Zenvitor.ScreenRecorder.Controls
         public SettingCtrlCamera()
         {
             InitializeComponent();
+            this.cboCamera.ComboBox.SelectedIndexChanged += (s, e) => this.SelectedWebCamDevice = (this.cboCamera.ComboBox.SelectedItem as ToolStripMenuItem)?.Tag as WebCamDevice;
         }
 
         private WebCamDevice selectedWebCamDevice;
