@@ -242,7 +242,7 @@ namespace Zenvitor.ScreenRecorder.Forms
             tkbSystemSound.Visible = tkbSystemSound.Enabled = RecordEnv.UsingAudioInput == enumAudioInput.System || RecordEnv.UsingAudioInput == enumAudioInput.Both;
             tkbMicrophone.Visible = tkbMicrophone.Enabled = RecordEnv.UsingAudioInput == enumAudioInput.Microphone || RecordEnv.UsingAudioInput == enumAudioInput.Both;
 
-            if (tkbSystemSound.Visible)
+            if (tkbSystemSound.Enabled)
             {
                 SetVolueTrackbarValue(tkbSystemSound, GetAudioVolume(false));
             }
@@ -252,7 +252,7 @@ namespace Zenvitor.ScreenRecorder.Forms
                 // so with microphone only the panel becomes 49, and with no audio it becomes 4.
                 pnlVolume.Width -= tkbSystemSound.Width;
             }
-            if (tkbMicrophone.Visible)
+            if (tkbMicrophone.Enabled)
             {
                 SetVolueTrackbarValue(tkbMicrophone, GetAudioVolume(true));
             }
