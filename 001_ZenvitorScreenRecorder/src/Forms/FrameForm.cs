@@ -513,7 +513,7 @@ namespace Zenvitor.ScreenRecorder.Forms
         /// </summary>
         private bool WmNcHitTest(ref Message m)
         {
-            int longValue = m.LParam.ToInt32();
+            int longValue = unchecked((int)m.LParam.ToInt64());
             Point point = new Point(LOWORD(longValue), HIWORD(longValue));
 
             point = PointToClient(point);
