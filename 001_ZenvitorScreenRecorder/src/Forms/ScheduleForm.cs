@@ -130,6 +130,11 @@ namespace Zenvitor.ScreenRecorder.Forms
         {
             base.OnClosed(e);
             Lang.LanguageChanged -= OnLanguageChanged;
+            foreach (DataGridViewRow row in dgvTasks.Rows)
+            {
+                ScheduledTask t = row.Tag as ScheduledTask;
+                if (t != null) t.PropertyChanged -= OnTaskPropertyChanged;
+            }
         }
 
         private void rbtnTimes_CheckedChanged(object sender, EventArgs e)
@@ -481,7 +486,9 @@ namespace Zenvitor.ScreenRecorder.Forms
             {
                 // In stop-time mode the duration is the difference between the two pickers in
                 // whole seconds. For example, 10:00:00 to 11:30:00 gives 5400.
-                TimeSpan diff = this.dtpStop.Value - this.dtpStart.Value;
+                TimeSpan diff = task.Daily
+                              ? this.dtpStop.Value.TimeOfDay - this.dtpStart.Value.TimeOfDay
+                              : this.dtpStop.Value - this.dtpStart.Value;
                 task.Duration = (int)diff.TotalSeconds;
             }
 
@@ -571,20 +578,23 @@ namespace Zenvitor.ScreenRecorder.Forms
 
             // Only changes to Status are shown live. The other columns keep the text they were
             // given when the row was added.
-            task.PropertyChanged += (sender, e) =>
-            {
-                ScheduledTask t = sender as ScheduledTask;
-                if (t == null || e.PropertyName != "Status") return;
+            task.PropertyChanged -= OnTaskPropertyChanged;
+            task.PropertyChanged += OnTaskPropertyChanged;
+        }
 
-                foreach (DataGridViewRow row in dgvTasks.Rows)
+        private void OnTaskPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            ScheduledTask t = sender as ScheduledTask;
+            if (t == null || e.PropertyName != "Status") return;
+
+            foreach (DataGridViewRow row in dgvTasks.Rows)
+            {
+                if (row.Tag == t)
                 {
-                    if (row.Tag == t)
-                    {
-                        row.Cells[1].Value = GetTaskStatusText(t.Status);
-                        break;
-                    }
+                    row.Cells[1].Value = GetTaskStatusText(t.Status);
+                    break;
                 }
-            };
+            }
         }
 
         private void OnSelectedRectChanged()
