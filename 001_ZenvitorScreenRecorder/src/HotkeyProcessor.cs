@@ -226,9 +226,9 @@ namespace Zenvitor.ScreenRecorder
                 modifiers |= (uint)Modifiers.MOD_SHIFT;
             }
 
-            // Win is added only when it is the sole modifier, because Keys.LWin is a key code and
-            // not a modifier flag; combined with Alt, Ctrl or Shift it is dropped.
-            if (modifierKeyCode == Keys.LWin || modifierKeyCode == Keys.RWin)
+            // Keys.LWin is a key code and not a modifier flag, so it is read from the key code bits
+            // and is kept whether or not Alt, Ctrl or Shift are also set.
+            if ((modifierKeyCode & Keys.KeyCode) == Keys.LWin || (modifierKeyCode & Keys.KeyCode) == Keys.RWin)
             {
                 modifiers |= (uint)Modifiers.MOD_WIN;
             }
