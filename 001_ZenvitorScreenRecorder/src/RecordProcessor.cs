@@ -428,11 +428,12 @@ namespace Zenvitor.ScreenRecorder {
         static void OnRecError(string identify, enumErrorCode erroCode, string message) {
             log.DebugFormat("Rec error: {0}, {1}, {2}.", identify, erroCode.ToString(), message);
 
-            // An error resets all state without calling PostRecording, so the interface hidden by
-            // PreRecording is not restored on this path.
+            // An error resets all state and calls PostRecording, so the interface hidden by
+            // PreRecording is restored on this path too.
             paused = false;
             recording = false;
             stopping = false;
+            PostRecording(curRecord);
             curRecord = null;
         }
 
