@@ -604,7 +604,7 @@ namespace Zenvitor.ScreenRecorder
                 task.Duration = (int)durationSpan.TotalSeconds;
             }
 
-            task.RepeatEnabled = chkRepeatRec.Checked;
+            task.RepeatEnabled = rbtnDuration.Checked && chkRepeatRec.Checked;
             if (task.RepeatEnabled)
             {
                 if (rbtnStopManual.Checked)
