@@ -105,7 +105,12 @@ namespace Zenvitor.ScreenRecorder
                 return null;
             }
 
-            Icon icon = Icon.FromHandle(copiedCursor.DangerousGetHandle());
+            Icon icon;
+            using (Icon handleIcon = Icon.FromHandle(copiedCursor.DangerousGetHandle()))
+            {
+                icon = (Icon)handleIcon.Clone();
+            }
+            copiedCursor.Dispose();
             // GetIconInfo creates mask and color bitmaps that the caller must delete.
             if (iconInfo.hbmMask != IntPtr.Zero)
             {
