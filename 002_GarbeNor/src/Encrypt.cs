@@ -47,9 +47,9 @@ namespace GarbeNor
 			string strMD5 = "";
 			int i = 0;
 			do {
-				// Conversion.Hex drops leading zeros, so byte 0x0A adds "a" not "0a" and the
-				// result can be shorter than 32 chars.
-				strMD5 += Conversion.Hex(arrMD5[i]).ToLower();
+				// Each byte is written as two hex digits, so byte 0x0A adds "0a" and the
+				// result is always 32 chars.
+				strMD5 += arrMD5[i].ToString("x2");
 				i++;
 			} while (!(i > 15));
 			return strMD5;
