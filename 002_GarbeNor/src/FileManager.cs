@@ -50,7 +50,7 @@ namespace GarbeNor
 		public static void BrowseAndSeletedFile(string file)
 		{
 			try {
-				file = file.Replace(@"\\", @"\");//延长路线路径被此方法取消。将"\\"替换掉
+				file = file.StartsWith(@"\\") ? @"\\" + file.Substring(2).Replace(@"\\", @"\") : file.Replace(@"\\", @"\");// Doubled "\\" become "\"; a network path keeps its leading "\\".
 
 				string cmd = "explorer /select," + "\"" + file + "\"";
 				// Highlights the file in Explorer when it exists; otherwise opens its parent
