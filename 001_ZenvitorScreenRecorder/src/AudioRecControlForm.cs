@@ -244,7 +244,7 @@ namespace Zenvitor.ScreenRecorder
             tkbMicrophone.Visible = tkbMicrophone.Enabled = RecordEnv.UsingAudioInput == enumAudioInput.Microphone
                                                           || RecordEnv.UsingAudioInput == enumAudioInput.HostAudio_And_Microphone;
 
-            if (tkbSystemSound.Visible)
+            if (tkbSystemSound.Enabled)
             {
                 // false selects system sound and true selects microphone, the same flag
                 // SetAudioVolume takes.
@@ -258,7 +258,7 @@ namespace Zenvitor.ScreenRecorder
                 pnlVolume.Width -= tkbSystemSound.Width;
             }
 
-            if (tkbMicrophone.Visible)
+            if (tkbMicrophone.Enabled)
             {
                 SetVolueTrackbarValue(tkbMicrophone, GetAudioVolume(true));
             }
