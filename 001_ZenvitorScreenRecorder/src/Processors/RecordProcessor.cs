@@ -441,8 +441,8 @@ namespace Zenvitor.ScreenRecorder.Processors
         }
 
         /// <summary>
-        /// An error resets all state to idle without calling PostRecording, so a hidden main form
-        /// is not restored on this path.
+        /// An error resets all state to idle and calls PostRecording, so a hidden main form is
+        /// restored on this path too.
         /// </summary>
         private static void OnRecError(string identify, enumErrorCode erroCode, string message)
         {
@@ -450,6 +450,7 @@ namespace Zenvitor.ScreenRecorder.Processors
             paused = false;
             recording = false;
             stopping = false;
+            PostRecording(curRecord);
             curRecord = null;
         }
 
