@@ -492,7 +492,7 @@ namespace Zenvitor.ScreenRecorder.Forms
                 task.Duration = (int)diff.TotalSeconds;
             }
 
-            task.RepeatEnabled = chkRepeatRec.Checked;
+            task.RepeatEnabled = rbtnDuration.Checked && chkRepeatRec.Checked;
             if (task.RepeatEnabled)
             {
                 if (rbtnStopManual.Checked)
