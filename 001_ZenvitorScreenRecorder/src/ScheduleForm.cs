@@ -126,6 +126,19 @@ namespace Zenvitor.ScreenRecorder
             LoadWebcams();
         }
 
+        /// <summary>
+        /// The tasks outlive the dialog, so their rows' handlers are taken off when it closes.
+        /// </summary>
+        protected override void OnClosed(EventArgs e)
+        {
+            base.OnClosed(e);
+            foreach (DataGridViewRow row in dgvTasks.Rows)
+            {
+                ScheduledTask task = row.Tag as ScheduledTask;
+                if (task != null) task.PropertyChanged -= OnTaskPropertyChanged;
+            }
+        }
+
         private void rbtnTimes_CheckedChanged(object sender, EventArgs e)
         {
             numTimes.Enabled = rbtnTimes.Checked;
@@ -477,7 +490,7 @@ namespace Zenvitor.ScreenRecorder
             // In duration mode only the picker's time of day counts and its date part is dropped,
             // so 00:10:00 gives ten minutes. In stop-time mode the span runs from the start picker
             // to the stop picker.
-            TimeSpan duration = rbtnDuration.Checked ? dtpDuration.Value - dtpDuration.Value.Date : dtpStop.Value - dtpStart.Value;
+            TimeSpan duration = rbtnDuration.Checked ? dtpDuration.Value - dtpDuration.Value.Date : chkDaily.Checked ? dtpStop.Value.TimeOfDay - dtpStart.Value.TimeOfDay : dtpStop.Value - dtpStart.Value;
             // Only a fixed repeat count is passed to the overlap check. Manual-stop repeats,
             // stop-time mode and single runs are checked as one run.
             int repeatTimes = rbtnDuration.Checked && chkRepeatRec.Checked && !rbtnStopManual.Checked ? (int)numTimes.Value : 1;
@@ -599,7 +612,8 @@ namespace Zenvitor.ScreenRecorder
             }
             else
             {
-                TimeSpan durationSpan = dtpStop.Value - dtpStart.Value;
+                // A daily task keeps only the times of day; the pickers' hidden dates may differ.
+                TimeSpan durationSpan = task.Daily ? dtpStop.Value.TimeOfDay - dtpStart.Value.TimeOfDay : dtpStop.Value - dtpStart.Value;
                 // Any fraction of a second is truncated by the cast.
                 task.Duration = (int)durationSpan.TotalSeconds;
             }
@@ -699,20 +713,23 @@ namespace Zenvitor.ScreenRecorder
 
             // Only status changes are mirrored, into column 1. The other cells are fixed when the
             // row is added.
-            task.PropertyChanged += (sender, e) =>
-            {
-                ScheduledTask st = sender as ScheduledTask;
-                if (st == null || e.PropertyName != "Status") return;
+            task.PropertyChanged -= OnTaskPropertyChanged;
+            task.PropertyChanged += OnTaskPropertyChanged;
+        }
 
-                foreach (DataGridViewRow row in dgvTasks.Rows)
+        private void OnTaskPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            ScheduledTask st = sender as ScheduledTask;
+            if (st == null || e.PropertyName != "Status") return;
+
+            foreach (DataGridViewRow row in dgvTasks.Rows)
+            {
+                if (row.Tag == st)
                 {
-                    if (row.Tag == st)
-                    {
-                        row.Cells[1].Value = GetTaskStatusText(st.Status);
-                        break;
-                    }
+                    row.Cells[1].Value = GetTaskStatusText(st.Status);
+                    break;
                 }
-            };
+            }
         }
 
         private void OnSelectedRectChanged()
