@@ -90,6 +90,41 @@ namespace ZenvitorTests
 		}
 
 		[Fact]
+		public void StopTimeTaskFromTheDialogRunsOnceForTheTimesOfDayBetween()
+		{
+			string name = null;
+			using (CaptureTests.WhenShown<ScheduleForm>(form =>
+			{
+				Func<string, Control> find = control => form.Controls.Find(control, true)[0];
+				// Repeat ticked in duration mode stays ticked, though disabled, in stop-time mode.
+				((CheckBox)find("chkRepeatRec")).Checked = true;
+				((RadioButton)find("rbtnStopTime")).Checked = true;
+				// The start is moved to a later day before daily is ticked: the hidden dates differ.
+				((DateTimePicker)find("dtpStart")).Value = DateTime.Today.AddDays(3).AddHours(10);
+				((DateTimePicker)find("dtpStop")).Value = DateTime.Today.AddDays(1).AddHours(11);
+				((CheckBox)find("chkDaily")).Checked = true;
+				((CheckBox)find("chkMonday")).Checked = true;
+				name = find("txtTaskName").Text;
+				((Button)find("btnCreate")).PerformClick();
+				form.Close();
+			}))
+			{
+				ScheduleForm.ShowForm(null);
+			}
+			ScheduledTask task = ScheduleTaskProcessor.GetTask(name);
+			try
+			{
+				Assert.False(task.RepeatEnabled);
+				Assert.Equal(1, task.RepeatStopCount);
+				Assert.Equal(3600, task.Duration);
+			}
+			finally
+			{
+				ScheduleTaskProcessor.RemoveTask(name);
+			}
+		}
+
+		[Fact]
 		public void LoadDropsOneShotTasksWhoseTimeHasPassed()
 		{
 			var past = new ScheduledTask { Name = "Past", StartTime = DateTime.Now.AddMinutes(-1) };
