@@ -87,7 +87,9 @@ namespace ZenvitorTests
 			{
 				HotkeyProcessor.UnRegisterHotkeys();
 			}
-			Assert.True(HotkeyProcessor.RegisterHotkeys(new IntPtr(1), keys.GetRange(1, 1)));
+			// The Windows key beside the others makes another combination, free beside the first.
+			keys[0] = new HotkeyInfo("RecStop", "", "Ctrl+Shift+Win+F9", null);
+			Assert.True(HotkeyProcessor.RegisterHotkeys(new IntPtr(1), keys));
 			HotkeyProcessor.UnRegisterHotkeys();
 		}
 
