@@ -35,6 +35,8 @@ namespace ZenvitorTests
 		public void Md5HashesAndRefusesEmptyInput()
 		{
 			Assert.Equal("900150983cd24fb0d6963f7d28e17f72", Encrypt.md5("abc"));
+			// Its byte 0x01 keeps its leading zero in the other helper too.
+			Assert.Equal("900150983cd24fb0d6963f7d28e17f72", Encrypt.Enc("abc"));
 			Assert.Throws<ArgumentNullException>(() => Encrypt.md5(""));
 		}
 
