@@ -204,6 +204,9 @@ namespace Zenvitor.ScreenRecorder
 			Rec.onCompleted += this.OnRecCompleted;
 			Rec.onError += delegate(string identify, enumErrorCode erroCode, string message)
 			{
+				// An error ends the recording with no stop event, so the buttons are put back as on a stop.
+				this.StopNotifyIconTimer();
+				this.OnRecStopped(identify, enumRecStopType.Cancel, "");
 				this.SafeInvokeCallback(delegate() { this.ShowRecErrorMessage(erroCode, message); });
 			};
 			RecordProcessor.StartingRec += this.OnRecordProcessorStartingRec;
