@@ -183,6 +183,10 @@ namespace ZenvitorTests
 			Assert.StartsWith("EncoderFailed", error);
 			Assert.False(RecordProcessor.IsRecording);
 			Assert.Equal(enumRecStatus.Stopped, Rec.Status);
+			// The main window's Record button no longer offers to stop.
+			ToolStripItem button = ((ToolStrip)MainFormHost.Form.Controls.Find("mainMenu", true)[0]).Items["tsbtnStartRecord"];
+			Wait(5000, () => button.Text != Zenvitor.CommUtilities.Lang.Get("RecordStop"));
+			Assert.NotEqual(Zenvitor.CommUtilities.Lang.Get("RecordStop"), button.Text);
 		}
 
 		[Fact]
