@@ -1042,7 +1042,7 @@ namespace Zenvitor.ScreenRecorder
         }
         #endregion
 
-        #region Ø‘ み俈с Windows
+        #region Windows 窗体设计器生成的代码
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

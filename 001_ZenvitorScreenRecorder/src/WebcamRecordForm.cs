@@ -16,12 +16,12 @@ using Zenvitor.ScreenRecorder.Controls;
 namespace Zenvitor.ScreenRecorder
 {
     /// <summary>
-    /// ÉãÏñÍ·Â¼ÖÆ´°¿ÚÀà¡£
+    /// 摄像头录制窗口类。
     /// </summary>
     public class WebcamRecordForm : RecControlBaseForm
     {
         /// <summary>
-        /// µ±¼ÖÆ¿ªÊ¼ºó´¥·¢¡£
+        /// 当录制开始后触发。
         /// </summary>
         public static event EventHandler OnRecordStarted = delegate { };
 
@@ -63,7 +63,7 @@ namespace Zenvitor.ScreenRecorder
         #endregion
 
         /// <summary>
-        /// Ê¹ÓÃµ¥¼þÄ£Ê½»ñÈ¡ÊµÀý¡£
+        /// 使用单件模式获取实例。
         /// </summary>
         public static WebcamRecordForm Instance
         {
@@ -89,7 +89,7 @@ namespace Zenvitor.ScreenRecorder
         }
 
         /// <summary>
-        /// ÏÔÊ¾´°¿Ú¡£
+        /// 显示窗口。
         /// </summary>
         public static void ShowForm()
         {
