@@ -56,18 +56,16 @@ namespace Zenvitor.ScreenRecorder
 				audioFile,
 				outputFile
 			});
-			bool flag = string.IsNullOrEmpty(outputFile);
-			if (flag)
+			if (string.IsNullOrEmpty(outputFile))
 			{
-				log.ErrorFormat("OnRecProcessing got empty output file path.", new object[0]);
+				log.ErrorFormat("OnRecProcessing got empty output file path.");
 			}
 			else
 			{
 				// The file entry is built from the output path alone; a path whose file-name part
 				// comes out empty cannot be matched to a row, so it is only logged.
 				RecordAVFile recordAVFile = new RecordAVFile(outputFile);
-				bool flag2 = recordAVFile.FileName == "";
-				if (flag2)
+				if (recordAVFile.FileName == "")
 				{
 					log.ErrorFormat("OnRecProcessing got wrong file name, full path: {0}.", outputFile);
 				}
@@ -91,14 +89,12 @@ namespace Zenvitor.ScreenRecorder
 		private void OnRecCompleted(string identify, MediaInfo mi)
 		{
 			log.InfoFormat("OnRecCompleted, {0}.", identify);
-			bool flag = mi == null;
-			if (!flag)
+			if (mi != null)
 			{
 				RecordAVFile recordAVFile = new RecordAVFile(mi.FileName);
-				bool flag2 = string.IsNullOrEmpty(recordAVFile.FileName);
-				if (flag2)
+				if (string.IsNullOrEmpty(recordAVFile.FileName))
 				{
-					log.ErrorFormat("OnRecCompleted got wrong file name, full path is empty.", new object[0]);
+					log.ErrorFormat("OnRecCompleted got wrong file name, full path is empty.");
 				}
 				else
 				{
@@ -114,8 +110,7 @@ namespace Zenvitor.ScreenRecorder
 							// Another recording may already have started before this completion
 							// arrived, so the start button is re-enabled only when nothing is
 							// recording.
-							bool flag4 = !RecordProcessor.IsRecording;
-							if (flag4)
+							if (!RecordProcessor.IsRecording)
 							{
 								this.tsbtnStartRecord.Enabled = true;
 							}
@@ -129,8 +124,7 @@ namespace Zenvitor.ScreenRecorder
 					// The save happens on the calling thread right after queuing the UI update, so
 					// the row update inside the callback may not have been applied yet when the
 					// list is saved.
-					object obj = this.fileListMutexObj;
-					lock (obj)
+					lock (this.fileListMutexObj)
 					{
 						// Saving the file list is always done under fileListMutexObj, because
 						// upload progress and rename handlers read avFileList from other threads.
@@ -167,8 +161,7 @@ namespace Zenvitor.ScreenRecorder
 				Rectangle rectangle = CaptureRegionProcessor.SelectScreenRegion(this, true);
 				// A zero width or height means the selection was cancelled; the main window is
 				// shown again only if the record type asks for its interface to be restored.
-				bool flag = rectangle.Width == 0 || rectangle.Height == 0;
-				if (flag)
+				if (rectangle.Width == 0 || rectangle.Height == 0)
 				{
 					bool resotoreInterface = record.ResotoreInterface;
 					if (resotoreInterface)
@@ -210,8 +203,7 @@ namespace Zenvitor.ScreenRecorder
 			{
 				// A zero or negative size starts nothing. The rectangle starts at Point.Empty and
 				// carries only the size, because the area follows the mouse.
-				bool flag = size.Width > 0 && size.Height > 0;
-				if (flag)
+				if (size.Width > 0 && size.Height > 0)
 				{
 					IRecord record = RecordFactory.CreateRecord(enumRecType.AroundMouse);
 					RecordProcessor.PreRecording(record);
@@ -241,8 +233,7 @@ namespace Zenvitor.ScreenRecorder
 			{
 				// Audio recording is skipped when no audio input is configured. Unlike the screen
 				// paths, it does not call PreRecording.
-				bool flag = RecordEnv.UsingAudioInput == RecAudio.NoAudio;
-				if (!flag)
+				if (RecordEnv.UsingAudioInput != RecAudio.NoAudio)
 				{
 					IRecord record = RecordFactory.CreateRecord(enumRecType.Audio);
 					record.FileFormat = RecordEnv.UsingAudioFormat;
@@ -257,8 +248,7 @@ namespace Zenvitor.ScreenRecorder
 		{
 			// Unregistered users see the trial reminder modally first, but the iOS recorder starts
 			// either way.
-			bool flag = !RegisterMgr.IsRegistered;
-			if (flag)
+			if (!RegisterMgr.IsRegistered)
 			{
 				using (TrialReminderForm trialReminderForm = new TrialReminderForm())
 				{
@@ -276,17 +266,15 @@ namespace Zenvitor.ScreenRecorder
 		/// </summary>
 		private bool DoRecord(IRecord record)
 		{
-			bool flag = record == null;
 			bool result;
-			if (flag)
+			if (record == null)
 			{
 				result = false;
 			}
 			else
 			{
 				this.tsbtnStartRecord.Enabled = false;
-				bool flag2 = RecordProcessor.StartRecording(record);
-				if (flag2)
+				if (RecordProcessor.StartRecording(record))
 				{
 					// LastRecord holds only records that actually started; RepeatLastRecord reuses
 					// it.
@@ -313,8 +301,7 @@ namespace Zenvitor.ScreenRecorder
 		/// </summary>
 		private void RepeatLastRecord()
 		{
-			bool flag = this.LastRecord != null;
-			if (flag)
+			if (this.LastRecord != null)
 			{
 				enumRecType recordType = this.LastRecord.RecOptions.RecordType;
 				switch (recordType)
@@ -325,8 +312,7 @@ namespace Zenvitor.ScreenRecorder
 					this.LastRecord.RecOptions.OutputFile = RecordProcessor.GetDefaultOutputFileName("", "");
 					// A screen layout change may leave the saved rectangle off-screen; in that
 					// case the user selects a new region instead of the old one being reused.
-					bool flag3 = ScreenProcessor.GetAllScreenBounds().Contains(this.LastRecord.RecOptions.RecordRect);
-					if (flag3)
+					if (ScreenProcessor.GetAllScreenBounds().Contains(this.LastRecord.RecOptions.RecordRect))
 					{
 						RecordProcessor.PreRecording(this.LastRecord);
 						this.DoRecord(this.LastRecord);
@@ -382,8 +368,7 @@ namespace Zenvitor.ScreenRecorder
 		private void dgvFileList_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
 		{
 			TextBox textBox = e.Control as TextBox;
-			bool flag = textBox != null;
-			if (flag)
+			if (textBox != null)
 			{
 				textBox.Focus();
 			}
@@ -405,8 +390,7 @@ namespace Zenvitor.ScreenRecorder
 		{
 			// Double-click on a cell being edited must not play the file; negative indices are
 			// header clicks.
-			bool flag = e.RowIndex >= 0 && e.ColumnIndex >= 0 && !this.dgvFileList.IsCurrentCellInEditMode;
-			if (flag)
+			if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && !this.dgvFileList.IsCurrentCellInEditMode)
 			{
 				this.PlayItem(e.RowIndex);
 			}
@@ -418,16 +402,14 @@ namespace Zenvitor.ScreenRecorder
 			// right-click on an unselected row selects only that row, so the context menu acts on
 			// it.
 			int rowIndexAt = this.dgvFileList.GetRowIndexAt(e.Y);
-			bool flag = rowIndexAt < 0;
-			if (flag)
+			if (rowIndexAt < 0)
 			{
 				this.dgvFileList.EndEdit();
 				this.DeselectAllItems();
 			}
 			else
 			{
-				bool flag2 = e.Button == MouseButtons.Right && rowIndexAt < this.dgvFileList.Rows.Count && !this.dgvFileList.Rows[rowIndexAt].Selected;
-				if (flag2)
+				if (e.Button == MouseButtons.Right && rowIndexAt < this.dgvFileList.Rows.Count && !this.dgvFileList.Rows[rowIndexAt].Selected)
 				{
 					this.DeselectAllItems();
 					this.dgvFileList.Rows[rowIndexAt].Selected = true;
@@ -439,18 +421,15 @@ namespace Zenvitor.ScreenRecorder
 		{
 			// Renames the file from the edited cell. The cell becomes read-only again, and on any
 			// failure its value reverts to the current file name.
-			bool flag = this.dgvFileList[e.ColumnIndex, e.RowIndex] != null;
-			if (flag)
+			if (this.dgvFileList[e.ColumnIndex, e.RowIndex] != null)
 			{
 				this.dgvFileList[e.ColumnIndex, e.RowIndex].ReadOnly = true;
 				RecordAVFile recordAVFile = null;
-				bool flag2 = false;
-				object obj = this.fileListMutexObj;
-				lock (obj)
+				bool targetFileExist = false;
+				lock (this.fileListMutexObj)
 				{
 					// The list is read under the lock, but the rename itself runs outside it.
-					bool flag4 = e.RowIndex >= 0 && e.RowIndex < this.avFileList.Count;
-					if (flag4)
+					if (e.RowIndex >= 0 && e.RowIndex < this.avFileList.Count)
 					{
 						recordAVFile = this.avFileList[e.RowIndex];
 					}
@@ -464,15 +443,13 @@ namespace Zenvitor.ScreenRecorder
 					return;
 				}
 				string fileName = recordAVFile.FileName;
-				bool flag3 = !recordAVFile.CanOperate;
-				if (flag3)
+				if (!recordAVFile.CanOperate)
 				{
 					this.dgvFileList[e.ColumnIndex, e.RowIndex].Value = fileName;
 				}
 				else
 				{
-					bool flag4 = string.IsNullOrEmpty(this.dgvFileList[e.ColumnIndex, e.RowIndex].Value as string);
-					if (flag4)
+					if (string.IsNullOrEmpty(this.dgvFileList[e.ColumnIndex, e.RowIndex].Value as string))
 					{
 						this.dgvFileList[e.ColumnIndex, e.RowIndex].Value = fileName;
 					}
@@ -481,14 +458,12 @@ namespace Zenvitor.ScreenRecorder
 						string file = FileNameProcessor.RemoveErrorChars(this.dgvFileList[e.ColumnIndex, e.RowIndex].Value.ToString());
 						// The extension cannot be edited; it is re-appended, for example "clip"
 						// plus "mp4" gives "clip.mp4".
-						string file2 = (recordAVFile.FileExt == "") ? file : string.Format("{0}.{1}", file, recordAVFile.FileExt);
+						string newFileName = (recordAVFile.FileExt == "") ? file : string.Format("{0}.{1}", file, recordAVFile.FileExt);
 						// RenameFile reports through the ref flag whether the failure was a name
 						// clash, and only that case shows a message.
-						bool flag5 = RecordIO.RenameFile(recordAVFile, file2, ref flag2);
-						if (flag5)
+						if (RecordIO.RenameFile(recordAVFile, newFileName, ref targetFileExist))
 						{
-							object obj2 = this.fileListMutexObj;
-							lock (obj2)
+							lock (this.fileListMutexObj)
 							{
 								VidoeFileMgr.SaveFileInfo(this.avFileList);
 							}
@@ -497,10 +472,9 @@ namespace Zenvitor.ScreenRecorder
 						}
 						else
 						{
-							bool flag6 = flag2;
-							if (flag6)
+							if (targetFileExist)
 							{
-								MessageBoxForm.Show(string.Format("{0}\n{1}", Lang.Get("RecordFileNameExist", false, false), Path.Combine(recordAVFile.Directory, file2)), Lang.Get("CommError", false, false), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+								MessageBoxForm.Show(string.Format("{0}\n{1}", Lang.Get("RecordFileNameExist", false, false), Path.Combine(recordAVFile.Directory, newFileName)), Lang.Get("CommError", false, false), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							}
 							this.dgvFileList[e.ColumnIndex, e.RowIndex].Value = fileName;
 						}
@@ -512,8 +486,7 @@ namespace Zenvitor.ScreenRecorder
 		private void OnStatusCellOperStopClick(object sender, EventArgs e)
 		{
 			DataGridViewStatusCell dataGridViewStatusCell = sender as DataGridViewStatusCell;
-			bool flag = dataGridViewStatusCell != null;
-			if (flag)
+			if (dataGridViewStatusCell != null)
 			{
 				dataGridViewStatusCell.Status = DataGridViewStatus.None;
 				this.CancelUpload(dataGridViewStatusCell.RowIndex);
@@ -525,8 +498,7 @@ namespace Zenvitor.ScreenRecorder
 			this.ctmiSelectAll.Enabled = (this.dgvFileList.Rows.Count > 0);
 			this.ctmiPlay.Enabled = (this.ctmiRename.Enabled = (this.dgvFileList.SelectedRows.Count == 1));
 			this.ctmiUpload.Enabled = (this.ctmiRemove.Enabled = (this.ctmiDelete.Enabled = (this.ctmiConvert.Enabled = (this.dgvFileList.SelectedRows.Count > 0))));
-			bool flag = this.dgvFileList.SelectedRows.Count > 0 && this.dgvFileList.SelectedRows.Count == this.dgvFileList.Rows.Count;
-			if (flag)
+			if (this.dgvFileList.SelectedRows.Count > 0 && this.dgvFileList.SelectedRows.Count == this.dgvFileList.Rows.Count)
 			{
 				this.ctmiSelectAll.Text = Lang.Get("ButtonDeselectAll", false, false);
 				this.ctmiSelectAll.NormalImage = ResMgr.Table.FileMenuDeselectAllNormal;
@@ -559,8 +531,7 @@ namespace Zenvitor.ScreenRecorder
 
 		private void StopNotifyIconTimer()
 		{
-			bool flag = this.notifyIconTimer != null;
-			if (flag)
+			if (this.notifyIconTimer != null)
 			{
 				// The field is cleared before the timer stops, so later stop calls do nothing; the
 				// count resets so the next blink starts on the app icon.
@@ -579,8 +550,7 @@ namespace Zenvitor.ScreenRecorder
 
 		private void notifyIcon_MouseClick(object sender, MouseEventArgs e)
 		{
-			bool flag = e.Button == MouseButtons.Left;
-			if (flag)
+			if (e.Button == MouseButtons.Left)
 			{
 				this.ActivateMe();
 			}
@@ -641,8 +611,7 @@ namespace Zenvitor.ScreenRecorder
 
 		private void UpdateNotifyIcon()
 		{
-			bool flag = Rec.Status == enumRecStatus.Pasued;
-			if (flag)
+			if (Rec.Status == enumRecStatus.Pasued)
 			{
 				this.notifyIcon.Icon = ResMgr.Table.PausedIcon;
 			}
@@ -650,8 +619,7 @@ namespace Zenvitor.ScreenRecorder
 			{
 				// An even tick shows the app icon, an odd tick the recording icon; a paused
 				// recording shows a steady paused icon.
-				bool flag2 = this.notifyIconTimerTickCount % 2 == 0;
-				if (flag2)
+				if (this.notifyIconTimerTickCount % 2 == 0)
 				{
 					this.notifyIcon.Icon = ResMgr.Table.AppIcon;
 				}
@@ -675,13 +643,11 @@ namespace Zenvitor.ScreenRecorder
 		{
 			RecordAVFile uploadingFile = null;
 			int uploadingIndex = -1;
-			object obj = this.fileListMutexObj;
-			lock (obj)
+			lock (this.fileListMutexObj)
 			{
 				for (int i = 0; i < this.avFileList.Count; i++)
 				{
-					bool flag2 = this.avFileList[i] != null && this.avFileList[i].FullPath == e.FileName;
-					if (flag2)
+					if (this.avFileList[i] != null && this.avFileList[i].FullPath == e.FileName)
 					{
 						uploadingFile = this.avFileList[i];
 						uploadingIndex = i;
@@ -689,16 +655,14 @@ namespace Zenvitor.ScreenRecorder
 					}
 				}
 			}
-			bool flag3 = uploadingFile == null;
-			if (flag3)
+			if (uploadingFile == null)
 			{
 				log.ErrorFormat("Uploading file {0} not found in file list, status {1}.", e.FileName, e.Status);
 			}
 			else
 			{
 				// The grid can hold fewer rows than avFileList; such progress is dropped.
-				bool flag4 = uploadingIndex < 0 || uploadingIndex >= this.dgvFileList.Rows.Count;
-				if (flag4)
+				if (uploadingIndex < 0 || uploadingIndex >= this.dgvFileList.Rows.Count)
 				{
 					log.ErrorFormat("Uploading file index {0} not exist in file list, status {1}.", e.FileName, e.Status);
 				}
@@ -719,8 +683,7 @@ namespace Zenvitor.ScreenRecorder
 							// Clearing Uploader after completion or failure makes CancelUpload a
 							// no-op for this file.
 							uploadingFile.Uploader = null;
-							bool flag6 = AppConfig.UploadYouTubeOpenWeb && e.Website == SupportedWebsite.YouTube && !string.IsNullOrEmpty(e.URL);
-							if (flag6)
+							if (AppConfig.UploadYouTubeOpenWeb && e.Website == SupportedWebsite.YouTube && !string.IsNullOrEmpty(e.URL))
 							{
 								GarbeNor.FileManager.OpenURL(e.URL);
 							}
@@ -751,8 +714,7 @@ namespace Zenvitor.ScreenRecorder
 		{
 			log.ErrorFormat("File {0} failed, {1}, {2}.", e.FileName, e.ErrorCode, e.ErrorMessage);
 			// A user-initiated stop resets the cell to no status rather than showing a failure.
-			bool flag = e.ErrorCode == ErrCode.Stopped;
-			if (flag)
+			if (e.ErrorCode == ErrCode.Stopped)
 			{
 				this.SetStatusCellStatus(row, DataGridViewStatus.None, -1.0);
 			}
@@ -778,8 +740,7 @@ namespace Zenvitor.ScreenRecorder
 			}
 			// Only the listed error codes produce a message box; any other code only marks the row
 			// as failed.
-			bool flag2 = errMsg != "";
-			if (flag2)
+			if (errMsg != "")
 			{
 				this.SafeInvokeCallback(delegate()
 				{
@@ -791,36 +752,30 @@ namespace Zenvitor.ScreenRecorder
 		private void OnUploadCompleted(UploadProgress e, DataGridViewRow row, RecordAVFile uploadingFile)
 		{
 			log.InfoFormat("File uploading completed: {0}.", e.FileName);
-			bool flag = !string.IsNullOrEmpty(e.URL) && uploadingFile != null;
-			if (flag)
+			if (!string.IsNullOrEmpty(e.URL) && uploadingFile != null)
 			{
-				bool flag2 = e.Website == SupportedWebsite.FTP;
-				if (flag2)
+				if (e.Website == SupportedWebsite.FTP)
 				{
 					uploadingFile.FtpUrl = e.URL;
 				}
 				else
 				{
-					bool flag3 = e.Website == SupportedWebsite.YouTube;
-					if (flag3)
+					if (e.Website == SupportedWebsite.YouTube)
 					{
 						uploadingFile.YoutubeUrl = e.URL;
 					}
 				}
 			}
-			object obj = this.fileListMutexObj;
-			lock (obj)
+			lock (this.fileListMutexObj)
 			{
 				VidoeFileMgr.SaveFileInfo(this.avFileList);
 			}
 			// The status cell is expected in column index 3, so rows with fewer than 4 cells are
 			// skipped.
-			bool flag5 = row != null && row.Cells.Count >= 4;
-			if (flag5)
+			if (row != null && row.Cells.Count >= 4)
 			{
 				DataGridViewStatusCell dataGridViewStatusCell = row.Cells[3] as DataGridViewStatusCell;
-				bool flag6 = dataGridViewStatusCell != null;
-				if (flag6)
+				if (dataGridViewStatusCell != null)
 				{
 					dataGridViewStatusCell.FtpUrl = uploadingFile.FtpUrl;
 					dataGridViewStatusCell.YoutubeUrl = uploadingFile.YoutubeUrl;
@@ -832,18 +787,15 @@ namespace Zenvitor.ScreenRecorder
 
 		private void SetStatusCellStatus(DataGridViewRow row, DataGridViewStatus status, double percent = -1.0)
 		{
-			bool flag = row != null && row.Cells.Count >= 4;
-			if (flag)
+			if (row != null && row.Cells.Count >= 4)
 			{
 				DataGridViewStatusCell dataGridViewStatusCell = row.Cells[3] as DataGridViewStatusCell;
-				bool flag2 = dataGridViewStatusCell != null;
-				if (flag2)
+				if (dataGridViewStatusCell != null)
 				{
 					dataGridViewStatusCell.Status = status;
 					// A negative percent leaves the previous value in place; callers pass -1 for
 					// status-only changes.
-					bool flag3 = percent >= 0.0;
-					if (flag3)
+					if (percent >= 0.0)
 					{
 						dataGridViewStatusCell.Percent = percent;
 					}
@@ -862,17 +814,14 @@ namespace Zenvitor.ScreenRecorder
 		{
 			log.DebugFormat("Cancelling uploading {0}.", index);
 			RecordAVFile recordAVFile = null;
-			object obj = this.fileListMutexObj;
-			lock (obj)
+			lock (this.fileListMutexObj)
 			{
-				bool flag2 = index >= 0 && index < this.avFileList.Count;
-				if (flag2)
+				if (index >= 0 && index < this.avFileList.Count)
 				{
 					recordAVFile = this.avFileList[index];
 				}
 			}
-			bool flag3 = recordAVFile != null && recordAVFile.Uploader != null;
-			if (flag3)
+			if (recordAVFile != null && recordAVFile.Uploader != null)
 			{
 				recordAVFile.Uploader.Stop();
 			}
@@ -882,9 +831,8 @@ namespace Zenvitor.ScreenRecorder
 		{
 			// The reminder is skipped, and the start allowed, for a null record, records that do
 			// not need it, background runs, or when it is turned off in settings.
-			bool flag = record == null || !record.NeedShowHotkeyReminder || record.RunInBackground || !AppConfig.RecShowHotkeyReminder;
 			bool result;
-			if (flag)
+			if (record == null || !record.NeedShowHotkeyReminder || record.RunInBackground || !AppConfig.RecShowHotkeyReminder)
 			{
 				result = true;
 			}
@@ -900,8 +848,7 @@ namespace Zenvitor.ScreenRecorder
 
 		private void UpdateOperButtons()
 		{
-			bool flag = this.dgvFileList.SelectedRows.Count > 0;
-			this.ibtnUpload.Enabled = (this.ibtnDelete.Enabled = (this.ibtnRemove.Enabled = (this.ibtnRename.Enabled = (this.ibtnPlay.Enabled = (this.ibtnConvert.Enabled = flag)))));
+			this.ibtnUpload.Enabled = (this.ibtnDelete.Enabled = (this.ibtnRemove.Enabled = (this.ibtnRename.Enabled = (this.ibtnPlay.Enabled = (this.ibtnConvert.Enabled = this.dgvFileList.SelectedRows.Count > 0)))));
 		}
 
 		private void UpdateStatus(long millisecond = 0L)
@@ -916,33 +863,32 @@ namespace Zenvitor.ScreenRecorder
 				}
 				else
 				{
-					long num;
-					long num2;
-					long num3;
-					TimeProcessor.MillisecondToHourMinSec(millisecond, out num, out num2, out num3);
-					recStatusStr = string.Format("{0} {1:d2}:{2:d2}:{3:d2}", Lang.Get("RecordPaused", false, false), num, num2, num3);
+					long hour;
+					long minute;
+					long second;
+					TimeProcessor.MillisecondToHourMinSec(millisecond, out hour, out minute, out second);
+					recStatusStr = string.Format("{0} {1:d2}:{2:d2}:{3:d2}", Lang.Get("RecordPaused", false, false), hour, minute, second);
 				}
 			}
 			else
 			{
-				long num;
-				long num2;
-				long num3;
-				TimeProcessor.MillisecondToHourMinSec(millisecond, out num, out num2, out num3);
-				recStatusStr = string.Format("{0} {1:d2}:{2:d2}:{3:d2}", Lang.Get("RecordRecording", false, false), num, num2, num3);
+				long hour;
+				long minute;
+				long second;
+				TimeProcessor.MillisecondToHourMinSec(millisecond, out hour, out minute, out second);
+				recStatusStr = string.Format("{0} {1:d2}:{2:d2}:{3:d2}", Lang.Get("RecordRecording", false, false), hour, minute, second);
 			}
 			this.RecStatusStr = recStatusStr;
 		}
 
 		private void ShowRecErrorMessage(enumErrorCode erroCode, string message)
 		{
-			bool flag = erroCode == enumErrorCode.DiskFull;
-			if (flag)
+			if (erroCode == enumErrorCode.DiskFull)
 			{
 				// With a non-empty message, only its first character replaces "[#part#]" in the
 				// localized text.
-				string text2 = Lang.Get("NotEnoughSpace", false, false).Replace("[#part#]", string.IsNullOrEmpty(message) ? "" : message.Substring(0, 1));
-				MessageBoxForm.Show(this, text2, Lang.Get("CommError", false, false), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				string text = Lang.Get("NotEnoughSpace", false, false).Replace("[#part#]", string.IsNullOrEmpty(message) ? "" : message.Substring(0, 1));
+				MessageBoxForm.Show(this, text, Lang.Get("CommError", false, false), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 	}
