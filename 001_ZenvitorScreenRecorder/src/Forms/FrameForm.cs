@@ -380,8 +380,7 @@ namespace Zenvitor.ScreenRecorder.Forms
             MouseHoverBtnClose = GetCloseButtonRect().Contains(point);
             MouseHoverBtnMax = !MouseHoverBtnClose && GetMaxButtonRect().Contains(point);
             MouseHoverBtnMin = !MouseHoverBtnClose && !MouseHoverBtnMax && GetMinButtonRect().Contains(point);
-            bool flag;
-         
+
             Rectangle closeRect = GetCloseButtonRect();
 
             // Close is checked first and returns, so one click never triggers two buttons.
@@ -395,8 +394,7 @@ namespace Zenvitor.ScreenRecorder.Forms
                 Rectangle maxRect = GetMaxButtonRect();
                 if (maxRect.Contains(e.Location))
                 {
-                    flag = (WindowState == FormWindowState.Maximized);
-                    WindowState = flag ? FormWindowState.Normal : FormWindowState.Maximized;
+                    WindowState = WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
                     return;
                 }
             }
@@ -424,25 +422,25 @@ namespace Zenvitor.ScreenRecorder.Forms
 
         protected override void WndProc(ref Message m)
         {
-            bool flag = false;
+            bool handled = false;
             switch (m.Msg)
             {
                 case WIN32_WM_NCHITTEST:
-                    flag = WmNcHitTest(ref m);
+                    handled = WmNcHitTest(ref m);
                     break;
 
                 case WIN32_WM_SYSCOMMAND:
                     // Swallows the maximize command, for example from double-clicking the caption
-                    // area, when the form has no maximize box. Setting flag keeps it away from
+                    // area, when the form has no maximize box. Setting handled keeps it away from
                     // base.WndProc.
                     if ((m.WParam == (IntPtr)WIN32_SC_MAXIMIZE2) && !MaximizeBox)
                     {
                         m.WParam = IntPtr.Zero;
-                        flag = true;
+                        handled = true;
                     }
                     break;
             }
-            if (!flag)
+            if (!handled)
             {
                 base.WndProc(ref m);
             }

@@ -196,30 +196,30 @@ namespace Zenvitor.ScreenRecorder.Forms
 
             if (MaximizeBox)
             {
-                bool flag = WindowState == FormWindowState.Maximized;
-                Image image2 = flag ? ResourceMgr.ResourceTable.HeaderRestoreBtnNormal : ResourceMgr.ResourceTable.HeaderMaxBtnNormal;
+                bool maximized = WindowState == FormWindowState.Maximized;
+                Image maxImage = maximized ? ResourceMgr.ResourceTable.HeaderRestoreBtnNormal : ResourceMgr.ResourceTable.HeaderMaxBtnNormal;
                 if (MouseDownBtnMax)
                 {
-                    image2 = flag ? ResourceMgr.ResourceTable.HeaderRestoreBtnDown : ResourceMgr.ResourceTable.HeaderMaxBtnDown;
+                    maxImage = maximized ? ResourceMgr.ResourceTable.HeaderRestoreBtnDown : ResourceMgr.ResourceTable.HeaderMaxBtnDown;
                 }
                 else if (MouseHoverBtnMax)
                 {
-                    image2 = flag ? ResourceMgr.ResourceTable.HeaderRestoreBtnHover : ResourceMgr.ResourceTable.HeaderMaxBtnHover;
+                    maxImage = maximized ? ResourceMgr.ResourceTable.HeaderRestoreBtnHover : ResourceMgr.ResourceTable.HeaderMaxBtnHover;
                 }
-                graphics.DrawImage(image2, GetMaxButtonRect());
+                graphics.DrawImage(maxImage, GetMaxButtonRect());
             }
             if (MinimizeBox)
             {
-                Image image3 = ResourceMgr.ResourceTable.HeaderMinBtnNormal;
+                Image minImage = ResourceMgr.ResourceTable.HeaderMinBtnNormal;
                 if (MouseDownBtnMin)
                 {
-                    image3 = ResourceMgr.ResourceTable.HeaderMinBtnDown;
+                    minImage = ResourceMgr.ResourceTable.HeaderMinBtnDown;
                 }
                 else if (MouseHoverBtnMin)
                 {
-                    image3 = ResourceMgr.ResourceTable.HeaderMinBtnHover;
+                    minImage = ResourceMgr.ResourceTable.HeaderMinBtnHover;
                 }
-                graphics.DrawImage(image3, GetMinButtonRect());
+                graphics.DrawImage(minImage, GetMinButtonRect());
             }
         }
 
@@ -241,8 +241,8 @@ namespace Zenvitor.ScreenRecorder.Forms
                 return Rectangle.Empty;
             }
             int left = DpiProcessor.GetScaledValue(10, ScaleXY.X);
-            int num2 = DpiProcessor.GetScaledValue(8, ScaleXY.X);
-            return new Rectangle(Width - left - buttonSize.Width - num2 - buttonSize.Width, (HEADER_HEIGHT - buttonSize.Height) / 2 + 1, buttonSize.Width, buttonSize.Height);
+            int gap = DpiProcessor.GetScaledValue(8, ScaleXY.X);
+            return new Rectangle(Width - left - buttonSize.Width - gap - buttonSize.Width, (HEADER_HEIGHT - buttonSize.Height) / 2 + 1, buttonSize.Width, buttonSize.Height);
         }
 
         protected override Rectangle GetMinButtonRect()
@@ -252,14 +252,14 @@ namespace Zenvitor.ScreenRecorder.Forms
                 return Rectangle.Empty;
             }
             int left = DpiProcessor.GetScaledValue(10, ScaleXY.X);
-            int num2 = DpiProcessor.GetScaledValue(8, ScaleXY.X);
+            int gap = DpiProcessor.GetScaledValue(8, ScaleXY.X);
             if (!MaximizeBox)
             {
                 // Without a maximize button, minimize takes the maximize slot (x 240 at width
                 // 284).
-                return new Rectangle(Width - left - buttonSize.Width - num2 - buttonSize.Width, (HEADER_HEIGHT - buttonSize.Height) / 2 + 1, buttonSize.Width, buttonSize.Height);
+                return new Rectangle(Width - left - buttonSize.Width - gap - buttonSize.Width, (HEADER_HEIGHT - buttonSize.Height) / 2 + 1, buttonSize.Width, buttonSize.Height);
             }
-            return new Rectangle(Width - left - buttonSize.Width - num2 * 2 - buttonSize.Width * 2, (HEADER_HEIGHT - buttonSize.Height) / 2 + 1, buttonSize.Width, buttonSize.Height);
+            return new Rectangle(Width - left - buttonSize.Width - gap * 2 - buttonSize.Width * 2, (HEADER_HEIGHT - buttonSize.Height) / 2 + 1, buttonSize.Width, buttonSize.Height);
         }
 
         /// <summary>
@@ -271,19 +271,19 @@ namespace Zenvitor.ScreenRecorder.Forms
         protected override Rectangle GetTitleRect()
         {
             int left = DpiProcessor.GetScaledValue(10, ScaleXY.X);
-            int num2 = left + FrameForm.IconSize.Width;
-            int num3 = DpiProcessor.GetScaledValue(8, ScaleXY.X);
-            int num4 = this.Width - left - buttonSize.Width;
+            int titleLeft = left + FrameForm.IconSize.Width;
+            int gap = DpiProcessor.GetScaledValue(8, ScaleXY.X);
+            int titleRight = this.Width - left - buttonSize.Width;
             if (MaximizeBox)
             {
-                num4 = num4 - num3 - buttonSize.Width;
+                titleRight = titleRight - gap - buttonSize.Width;
             }
             if (MinimizeBox)
             {
-                num4 = num4 - num3 - buttonSize.Width;
+                titleRight = titleRight - gap - buttonSize.Width;
             }
-            int num5 = DpiProcessor.GetScaledValue(4, ScaleXY.X);
-            return Rectangle.FromLTRB(num2 + num5, 1, num4 - num5, FrameForm.HEADER_HEIGHT - 1);
+            int inset = DpiProcessor.GetScaledValue(4, ScaleXY.X);
+            return Rectangle.FromLTRB(titleLeft + inset, 1, titleRight - inset, FrameForm.HEADER_HEIGHT - 1);
         }
 
         private void UpdateStatusBar()
@@ -299,16 +299,16 @@ namespace Zenvitor.ScreenRecorder.Forms
         private void PaintStatusBar(Graphics graphics)
         {
             int x = DpiProcessor.GetScaledValue(4, ScaleXY.X);
-            int num2 = this.Height - 1 - STATUS_HEIGHT;
-            int num3 = DpiProcessor.GetScaledValue(10, ScaleXY.X);
+            int top = this.Height - 1 - STATUS_HEIGHT;
+            int padding = DpiProcessor.GetScaledValue(10, ScaleXY.X);
             Size size = graphics.MeasureString(RecStatusStr, Fonts.Font12, Width, this.statusStrFmt).ToSize();
-            graphics.DrawString(RecStatusStr, Fonts.Font12, this.statusNormalBrush, new RectangleF((float)x, num2, size.Width + num3, STATUS_HEIGHT), this.statusStrFmt);
-            x += size.Width + num3;
+            graphics.DrawString(RecStatusStr, Fonts.Font12, this.statusNormalBrush, new RectangleF(x, top, size.Width + padding, STATUS_HEIGHT), this.statusStrFmt);
+            x += size.Width + padding;
             // Separator is 40% of the bar height, truncated. For a height of 28 that is 11, drawn
             // as 5 px above and below the centre.
-            int num4 = (int)(STATUS_HEIGHT * 0.4);
-            Point p = new Point(x, num2 + STATUS_HEIGHT / 2 - num4 / 2);
-            Point pt = new Point(x, num2 + STATUS_HEIGHT / 2 + num4 / 2);
+            int separatorHeight = (int)(STATUS_HEIGHT * 0.4);
+            Point p = new Point(x, top + STATUS_HEIGHT / 2 - separatorHeight / 2);
+            Point pt = new Point(x, top + STATUS_HEIGHT / 2 + separatorHeight / 2);
             using (Pen pen = new Pen(ResourceMgr.ResourceTable.StatusbarSeperatorDarkColor))
             {
                 graphics.DrawLine(pen, p, pt);
@@ -318,26 +318,26 @@ namespace Zenvitor.ScreenRecorder.Forms
                 graphics.DrawLine(pen2, p.X + 1, p.Y, pt.X + 1, pt.Y);
             }
             // The 2 skips the dark and light separator lines.
-            x += 2 + num3;
+            x += 2 + padding;
             size = graphics.MeasureString(TaskStatusStr, Fonts.Font12, Width, this.statusStrFmt).ToSize();
-            graphics.DrawString(TaskStatusStr, Fonts.Font12, (MouseInTaskStatusText) ? taskStatusHighlightBrush : taskStatusNormalBrush, new RectangleF((float)x, (float)num2, size.Width + num3, STATUS_HEIGHT), this.statusStrFmt);
-            int num5 = Fonts.Font12.Height;
+            graphics.DrawString(TaskStatusStr, Fonts.Font12, (MouseInTaskStatusText) ? taskStatusHighlightBrush : taskStatusNormalBrush, new RectangleF(x, top, size.Width + padding, STATUS_HEIGHT), this.statusStrFmt);
+            int fontHeight = Fonts.Font12.Height;
             // The clickable area is trimmed vertically around the text. For a font height of 16 it
             // starts 5 px down and is 28 - 10 = 18 px tall.
-            TaskStatusRect = new Rectangle(x, num2 + num5 / 3, size.Width + num3, STATUS_HEIGHT - num5 * 2 / 3);
+            TaskStatusRect = new Rectangle(x, top + fontHeight / 3, size.Width + padding, STATUS_HEIGHT - fontHeight * 2 / 3);
             Image sizingGrip = ResourceMgr.ResourceTable.SizingGrip;
-            int num6 = DpiProcessor.GetScaledValue(8, ScaleXY.X);
+            int gripSize = DpiProcessor.GetScaledValue(8, ScaleXY.X);
             Rectangle clientRectangle = this.ClientRectangle;
             // Same 8 px scaled square that the base hit test treats as the resize corner, so the
             // grip marks where resizing starts.
-            Rectangle destRect = new Rectangle(clientRectangle.Right - num6, this.ClientRectangle.Bottom - num6, num6, num6);
+            Rectangle destRect = new Rectangle(clientRectangle.Right - gripSize, this.ClientRectangle.Bottom - gripSize, gripSize, gripSize);
             graphics.DrawImage(sizingGrip, destRect);
 
             string version = App.Version;
 
             size = graphics.MeasureString(version, Fonts.Font12, Width, this.statusStrFmt).ToSize();
             // The version text ends 10 px (scaled) left of the grip.
-            graphics.DrawString(version, Fonts.Font12, this.statusNormalBrush, new RectangleF(destRect.Left - num3 - size.Width, num2, size.Width + num3, STATUS_HEIGHT), this.statusStrFmt);
+            graphics.DrawString(version, Fonts.Font12, this.statusNormalBrush, new RectangleF(destRect.Left - padding - size.Width, top, size.Width + padding, STATUS_HEIGHT), this.statusStrFmt);
         }
 
         protected override void Dispose(bool disposing)
