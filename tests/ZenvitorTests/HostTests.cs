@@ -79,7 +79,7 @@ namespace ZenvitorTests
 				// Ids are never reused: the one registered key has the only id in the table.
 				var handlers = (System.Collections.IDictionary)typeof(HotkeyProcessor).GetField("keyHandlers", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
 				int id = handlers.Keys.Cast<int>().Single();
-				var message = Message.Create(new IntPtr(1), 0x0312, new IntPtr(id), IntPtr.Zero);
+				var message = Message.Create(new IntPtr(1), Zenvitor.WinAPI.User32.WM_HOTKEY, new IntPtr(id), IntPtr.Zero);
 				Assert.True(HotkeyProcessor.HandleMessages(ref message));
 				Assert.Equal(1, pressed);
 			}
