@@ -190,7 +190,7 @@ namespace Zenvitor.ScreenRecorder
 			{
 				this.SafeInvokeCallback(delegate() { this.tsmiNiStartRec.Text = Lang.Get("RecordPause"); });
 			};
-			Rec.onStopped += delegate(string identify, enumRecStopType stopType, string outputFile)
+			Rec.onStoppedEventHandler onStopped = delegate(string identify, enumRecStopType stopType, string outputFile)
 			{
 				this.StopNotifyIconTimer();
 				this.SafeInvokeCallback(delegate()
@@ -199,13 +199,14 @@ namespace Zenvitor.ScreenRecorder
 					this.notifyIcon.Icon = ResMgr.Table.AppIcon;
 				});
 			};
+			Rec.onStopped += onStopped;
 			Rec.onStopped += this.OnRecStopped;
 			Rec.onProcessing += this.OnRecProcessing;
 			Rec.onCompleted += this.OnRecCompleted;
 			Rec.onError += delegate(string identify, enumErrorCode erroCode, string message)
 			{
-				// An error ends the recording with no stop event, so the buttons are put back as on a stop.
-				this.StopNotifyIconTimer();
+				// An error ends the recording with no stop event, so the stop's handlers put the window and tray back.
+				onStopped(identify, enumRecStopType.Cancel, "");
 				this.OnRecStopped(identify, enumRecStopType.Cancel, "");
 				this.SafeInvokeCallback(delegate() { this.ShowRecErrorMessage(erroCode, message); });
 			};
