@@ -62,6 +62,15 @@ namespace Zenvitor.ScreenRecorder
             }
         }
 
+        /// <summary>
+        /// From the start picker to the stop picker. A daily task keeps only the times of day, and
+        /// the pickers' hidden dates may differ.
+        /// </summary>
+        private TimeSpan StopTimeSpan
+        {
+            get { return chkDaily.Checked ? dtpStop.Value.TimeOfDay - dtpStart.Value.TimeOfDay : dtpStop.Value - dtpStart.Value; }
+        }
+
         private Rectangle SelectedRect
         {
             get { return selectedRect; }
@@ -490,7 +499,7 @@ namespace Zenvitor.ScreenRecorder
             // In duration mode only the picker's time of day counts and its date part is dropped,
             // so 00:10:00 gives ten minutes. In stop-time mode the span runs from the start picker
             // to the stop picker.
-            TimeSpan duration = rbtnDuration.Checked ? dtpDuration.Value - dtpDuration.Value.Date : chkDaily.Checked ? dtpStop.Value.TimeOfDay - dtpStart.Value.TimeOfDay : dtpStop.Value - dtpStart.Value;
+            TimeSpan duration = rbtnDuration.Checked ? dtpDuration.Value - dtpDuration.Value.Date : StopTimeSpan;
             // Only a fixed repeat count is passed to the overlap check. Manual-stop repeats,
             // stop-time mode and single runs are checked as one run.
             int repeatTimes = rbtnDuration.Checked && chkRepeatRec.Checked && !rbtnStopManual.Checked ? (int)numTimes.Value : 1;
@@ -612,8 +621,7 @@ namespace Zenvitor.ScreenRecorder
             }
             else
             {
-                // A daily task keeps only the times of day; the pickers' hidden dates may differ.
-                TimeSpan durationSpan = task.Daily ? dtpStop.Value.TimeOfDay - dtpStart.Value.TimeOfDay : dtpStop.Value - dtpStart.Value;
+                TimeSpan durationSpan = StopTimeSpan;
                 // Any fraction of a second is truncated by the cast.
                 task.Duration = (int)durationSpan.TotalSeconds;
             }
